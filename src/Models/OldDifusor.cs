@@ -1,0 +1,64 @@
+/*
+ * Abstract base for the diffuser family. It overrides the two throw-label texts with the Textos
+ * 0.5 and 0.2 entries, reports its type as "Difusor" and answers true to IsDifusor. Its static
+ * helpers pass one instance of each of the four diffuser kinds, in a fixed order, to GetPair or
+ * AddToListModel.
+ */
+using Tortavel.Common;
+using System.Collections.Generic;
+
+namespace Tortavel.Models
+{
+    public abstract class OldDifusor : OldAElemento
+    {
+        public override string TextoAlcancePrimario { get; } = Textos.Alcance_0_5;
+        public override string TextoAlcanceSecundario { get; } = Textos.Alcance_0_2;
+
+        public OldDifusor(string tipo) : base(tipo)
+        {
+        }
+
+        public OldDifusor(int tipo) : base(tipo)
+        {
+        }
+
+        public override string GetTypeName()
+        {
+            return "Difusor";
+        }
+
+        public override bool IsDifusor()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Circular, square and the two plate-mounted diffusers are tried in this order for the
+        /// given tipo. The overload that takes a code follows the same order.
+        /// </summary>
+        public static void GetDifusor(string tipo)
+        {
+            GetPair(new OldDifusorCircular(tipo));
+            GetPair(new OldDifusorCuadrado(tipo));
+            GetPair(new OldDifusorSobrePlaca(tipo));
+            GetPair(new OldDifusorSobrePlaca_DAMR(tipo));
+        }
+
+        public static void GetDifusor(int qe)
+        {
+            GetPair(new OldDifusorCircular(qe));
+            GetPair(new OldDifusorCuadrado(qe));
+            GetPair(new OldDifusorSobrePlaca(qe));
+            GetPair(new OldDifusorSobrePlaca_DAMR(qe));
+        }
+
+        public static void AddDifusorToListModel(List<string> lmodels)
+        {
+            // An empty tipo string is passed to each diffuser here.
+            AddToListModel(new OldDifusorCircular(""), lmodels);
+            AddToListModel(new OldDifusorCuadrado(""), lmodels);
+            AddToListModel(new OldDifusorSobrePlaca(""), lmodels);
+            AddToListModel(new OldDifusorSobrePlaca_DAMR(""), lmodels);
+        }
+    }
+}
