@@ -44,7 +44,7 @@ namespace Tortavel
             this.fuente = fuente;
             // The image is loaded from a fixed disk path once per handler, so every page reuses
             // the same image data.
-            this.imagenLogo = ImageDataFactory.Create(@"C:\Tortavel\Logo\DIRULOGO.PNG");
+            this.imagenLogo = ImageDataFactory.Create(System.IO.Path.Combine(Constantes.MainPath, "Logo", "DIRULOGO.PNG"));
         }
 
         public void HandleEvent(iText.Kernel.Events.Event @event)

@@ -594,7 +594,7 @@ namespace Tortavel
             iText.Layout.Canvas canvas = new iText.Layout.Canvas(new PdfCanvas(page.NewContentStreamBefore(), page.GetResources(), pdfDoc), pageSize);
 
             // Definir la ruta de la imagen
-            string imagePath = @"C:\Tortavel\Logo\DIRULOGO.PNG";
+            string imagePath = System.IO.Path.Combine(Constantes.MainPath, "Logo", "DIRULOGO.PNG");
 
             // Añadir la imagen en la parte superior derecha
             float imageTopMargin = 0;

@@ -18,7 +18,6 @@ using iText.Kernel.Pdf.Canvas.Draw;
 using iText.Layout;
 using iText.Layout.Element;
 using iText.Layout.Properties;
-using Tortavel.Control;
 using iText.Kernel.Events;
 using iText.Kernel.Pdf.Canvas;
 using iText.Kernel.Geom;
@@ -187,7 +186,7 @@ namespace Tortavel
                 try
                 {
                     // Cargar la imagen
-                    Image img = new Image(ImageDataFactory.Create("C:\\Tortavel\\Logo\\DIRULOGO.PNG"));
+                    Image img = new Image(ImageDataFactory.Create(System.IO.Path.Combine(Constantes.MainPath, "Logo", "DIRULOGO.PNG")));
 
                     // Ajustar tamaño para ocupar máximo 15% del ancho de la página
                     float scaleFactor = pageSize.GetWidth() * 0.15f / 1000f; // Factor de escala

@@ -3,7 +3,7 @@
  * helper that turns two end points into a direction angle in radians based on Constantes.pi.
  */
 using System;
-using Funciones_IO_v10;
+using static Tortavel.Funciones_IO_v10;
 
 namespace Tortavel
 {

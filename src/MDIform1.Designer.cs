@@ -1,0 +1,190 @@
+namespace Tortavel
+{
+    partial class MDIform1
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.archivoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.guardarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.guardarComoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.imprimirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.salirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.conductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.redDeConductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resultadosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.opcionesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.formaDeLosConductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.materialDeLosConductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.unidadesDePresiónToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ayudaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.informacionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.archivoToolStripMenuItem,
+            this.conductosToolStripMenuItem,
+            this.opcionesToolStripMenuItem,
+            this.ayudaToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
+            this.menuStrip1.TabIndex = 0;
+            // 
+            // archivoToolStripMenuItem
+            // 
+            this.archivoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.guardarToolStripMenuItem,
+            this.guardarComoToolStripMenuItem,
+            this.toolStripSeparator1,
+            this.imprimirToolStripMenuItem,
+            this.toolStripSeparator2,
+            this.salirToolStripMenuItem});
+            this.archivoToolStripMenuItem.Name = "archivoToolStripMenuItem";
+            this.archivoToolStripMenuItem.Text = "&Archivo";
+            // 
+            // guardarToolStripMenuItem
+            // 
+            this.guardarToolStripMenuItem.Enabled = false;
+            this.guardarToolStripMenuItem.Name = "guardarToolStripMenuItem";
+            this.guardarToolStripMenuItem.Text = "&Guardar";
+            // 
+            // guardarComoToolStripMenuItem
+            // 
+            this.guardarComoToolStripMenuItem.Enabled = false;
+            this.guardarComoToolStripMenuItem.Name = "guardarComoToolStripMenuItem";
+            this.guardarComoToolStripMenuItem.Text = "Guardar &como...";
+            // 
+            // imprimirToolStripMenuItem
+            // 
+            this.imprimirToolStripMenuItem.Enabled = false;
+            this.imprimirToolStripMenuItem.Name = "imprimirToolStripMenuItem";
+            this.imprimirToolStripMenuItem.Text = "&Imprimir";
+            // 
+            // salirToolStripMenuItem
+            // 
+            this.salirToolStripMenuItem.Name = "salirToolStripMenuItem";
+            this.salirToolStripMenuItem.Text = "&Salir";
+            this.salirToolStripMenuItem.Click += new System.EventHandler(this.salirToolStripMenuItem_Click);
+            // 
+            // conductosToolStripMenuItem
+            // 
+            this.conductosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.redDeConductosToolStripMenuItem,
+            this.resultadosToolStripMenuItem});
+            this.conductosToolStripMenuItem.Name = "conductosToolStripMenuItem";
+            this.conductosToolStripMenuItem.Text = "&Conductos";
+            // 
+            // redDeConductosToolStripMenuItem
+            // 
+            this.redDeConductosToolStripMenuItem.Enabled = false;
+            this.redDeConductosToolStripMenuItem.Name = "redDeConductosToolStripMenuItem";
+            this.redDeConductosToolStripMenuItem.Text = "&Red de conductos";
+            // 
+            // resultadosToolStripMenuItem
+            // 
+            this.resultadosToolStripMenuItem.Enabled = false;
+            this.resultadosToolStripMenuItem.Name = "resultadosToolStripMenuItem";
+            this.resultadosToolStripMenuItem.Text = "R&esultados";
+            // 
+            // opcionesToolStripMenuItem
+            // 
+            this.opcionesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.formaDeLosConductosToolStripMenuItem,
+            this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem,
+            this.materialDeLosConductosToolStripMenuItem,
+            this.unidadesDePresiónToolStripMenuItem});
+            this.opcionesToolStripMenuItem.Name = "opcionesToolStripMenuItem";
+            this.opcionesToolStripMenuItem.Text = "&Opciones";
+            // 
+            // formaDeLosConductosToolStripMenuItem
+            // 
+            this.formaDeLosConductosToolStripMenuItem.Enabled = false;
+            this.formaDeLosConductosToolStripMenuItem.Name = "formaDeLosConductosToolStripMenuItem";
+            this.formaDeLosConductosToolStripMenuItem.Text = "&Forma de los conductos";
+            // 
+            // definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem
+            // 
+            this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Enabled = false;
+            this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Name = "definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem";
+            this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Text = "Definir altura máxima de los conductos rectangulares";
+            // 
+            // materialDeLosConductosToolStripMenuItem
+            // 
+            this.materialDeLosConductosToolStripMenuItem.Enabled = false;
+            this.materialDeLosConductosToolStripMenuItem.Name = "materialDeLosConductosToolStripMenuItem";
+            this.materialDeLosConductosToolStripMenuItem.Text = "&Material de los conductos";
+            // 
+            // unidadesDePresiónToolStripMenuItem
+            // 
+            this.unidadesDePresiónToolStripMenuItem.Enabled = false;
+            this.unidadesDePresiónToolStripMenuItem.Name = "unidadesDePresiónToolStripMenuItem";
+            this.unidadesDePresiónToolStripMenuItem.Text = "&Unidades de presión";
+            // 
+            // ayudaToolStripMenuItem
+            // 
+            this.ayudaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.informacionToolStripMenuItem});
+            this.ayudaToolStripMenuItem.Name = "ayudaToolStripMenuItem";
+            this.ayudaToolStripMenuItem.Text = "A&yuda";
+            // 
+            // informacionToolStripMenuItem
+            // 
+            this.informacionToolStripMenuItem.Name = "informacionToolStripMenuItem";
+            this.informacionToolStripMenuItem.Text = "&Información";
+            this.informacionToolStripMenuItem.Click += new System.EventHandler(this.informacionToolStripMenuItem_Click);
+            // 
+            // MDIform1
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Controls.Add(this.menuStrip1);
+            this.IsMdiContainer = true;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "MDIform1";
+            this.Text = "Tortavel";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem archivoToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem guardarToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem guardarComoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        public System.Windows.Forms.ToolStripMenuItem imprimirToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem conductosToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem redDeConductosToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem resultadosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem opcionesToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem formaDeLosConductosToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem materialDeLosConductosToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem unidadesDePresiónToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ayudaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem informacionToolStripMenuItem;
+    }
+}

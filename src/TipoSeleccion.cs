@@ -1,0 +1,13 @@
+/*
+ * The four product families of the side menu.
+ */
+namespace Tortavel
+{
+    public enum TipoSeleccion
+    {
+        Difusores,
+        Rejillas,
+        Compuertas,
+        Bocas
+    }
+}
