@@ -1030,7 +1030,7 @@ namespace Tortavel
                                         Q_der = Perdues_aux[tram].Q;
                                         sup_der = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].H * Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].W;
                                         Q_deriv = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].Q;
-                                        TTaules.T_SR5_14(1, sup_der, Q_der, Q_deriv, C_derpr);
+                                        TTaules.T_SR5_14(1, sup_der, Q_der, Q_deriv, ref C_derpr);
                                         Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 + C_derpr;
                                         Perdues_aux[FuncionesGraficos.resumen[tram].c_izquierda].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_izquierda].c0 + C_derpr;
                                         break;
@@ -1062,12 +1062,12 @@ namespace Tortavel
                                         // The fitting table depends on the branch angle: 90° and
                                         // 45° each have their own call, and any other angle calls
                                         // neither table.
-                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SR5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr); }
+                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SR5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr); }
                                         else
                                         {
                                             if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 45)
                                             {
-                                                TTaules.T_SR5_3(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr);
+                                                TTaules.T_SR5_3(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr);
                                             }
                                         }
                                         // Only outlet links greater than 0 receive a value, so a
@@ -1094,12 +1094,12 @@ namespace Tortavel
                                         Q_deriv = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].Q;
                                         sup_centre = Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].H * Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].W;
                                         Q_centre = Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].Q;
-                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SR5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr); }
+                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SR5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr); }
                                         else
                                         {
                                             if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 45)
                                             {
-                                                TTaules.T_SR5_3(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr);
+                                                TTaules.T_SR5_3(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr);
                                             }
                                         }
                                         Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 + C_derpr;
@@ -1111,12 +1111,12 @@ namespace Tortavel
                                         Q_deriv = Perdues_aux[FuncionesGraficos.resumen[tram].c_izquierda].Q;
                                         sup_centre = Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].H * Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].W;
                                         Q_centre = Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].Q;
-                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SR5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr); }
+                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SR5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr); }
                                         else
                                         {
                                             if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 45)
                                             {
-                                                TTaules.T_SR5_3(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr);
+                                                TTaules.T_SR5_3(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr);
                                             }
                                         }
                                         Perdues_aux[FuncionesGraficos.resumen[tram].c_izquierda].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_izquierda].c0 + C_derpr;
@@ -1139,7 +1139,7 @@ namespace Tortavel
                                         Q_der = Perdues_aux[tram].Q;
                                         sup_der = Calc_sup_D(Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].D);
                                         Q_deriv = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].Q;
-                                        TTaules.T_SR5_14(sup_princ, sup_der, Q_der, Q_deriv, C_derpr);
+                                        TTaules.T_SR5_14(sup_princ, sup_der, Q_der, Q_deriv, ref C_derpr);
                                         Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 + C_derpr;
                                         Perdues_aux[FuncionesGraficos.resumen[tram].c_izquierda].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_izquierda].c0 + C_derpr;
                                         break;
@@ -1167,7 +1167,7 @@ namespace Tortavel
                                         Q_centre = Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].Q;
                                         // Circular single-side branch: 90° and 45° select their
                                         // own tables, and other angles call neither.
-                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SD5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr); } else { if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 45) { TTaules.T_SD5_9(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr); } }
+                                        if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 90) { TTaules.T_SD5_1(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr); } else { if (Math.Abs(FuncionesGraficos.miTabla.tramo[tram].elm[FuncionesGraficos.miTabla.tramo[tram].num_elm].angle_rel) == 45) { TTaules.T_SD5_9(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr); } }
                                         if (FuncionesGraficos.resumen[tram].c_derecha > 0)
                                         {
                                             Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 + C_derpr;
@@ -1189,7 +1189,7 @@ namespace Tortavel
                                         Q_centre = Perdues_aux[FuncionesGraficos.resumen[tram].c_centro].Q;
                                         // Circular double branch: one evaluation with the right
                                         // outlet serves both sides, with no angle test.
-                                        TTaules.T_SD5_24(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, C_derpr, C_cenpr);
+                                        TTaules.T_SD5_24(sup_princ, sup_der, sup_centre, Q_der, Q_deriv, Q_centre, ref C_derpr, ref C_cenpr);
                                         if (FuncionesGraficos.resumen[tram].c_derecha > 0)
                                         {
                                             Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 = Perdues_aux[FuncionesGraficos.resumen[tram].c_derecha].c0 + C_derpr;
