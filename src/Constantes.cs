@@ -71,7 +71,7 @@ namespace Tortavel
         public static bool Xarxa_carregat = false;
         public static bool Resultats_carregat = false;
         public static bool Modif_cell = false;
-        public static System.Windows.Forms.Form resultats;
+        public static Resultats resultats;
         public static System.Windows.Forms.Form rectan;
         public static string Proj = "";
         public static string Descripcion_project = "";

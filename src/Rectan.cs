@@ -1,0 +1,65 @@
+/*
+ * Altura máxima de los conductos rectangulares (Constantes.H_max, en mm): es la altura del primer
+ * tramo, y los demás tramos la heredan de su tramo anterior. Se guarda en Constantes.rectan como
+ * ventana hija del MDI; se muestra sola mientras los conductos rectangulares no tienen altura, y
+ * Resultats la oculta en cuanto hay resultados. Al aceptar, las dimensiones vuelven a ser las
+ * automáticas, el menú de la ventana principal muestra la altura y los resultados se recalculan.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace Tortavel
+{
+    public partial class Rectan : Form
+    {
+        private Resultats resultats;
+        private MDIform1 mdiform1;
+
+        public Rectan(Resultats resultats, MDIform1 mdiform1)
+        {
+            InitializeComponent();
+            this.resultats = resultats;
+            this.mdiform1 = mdiform1;
+            this.MdiParent = mdiform1;
+
+            if (Constantes.H_max != 0)
+                tbAltura.Text = FuncionesControl.decimals(Constantes.H_max, 0, 0);
+            // Sin altura no hay resultados rectangulares: se pide ya.
+            if (Constantes.H_max == 0 && Constantes.Conductes == 1)
+                this.Show();
+        }
+
+        /// <summary>
+        /// Filtro de teclas de FuncionesControl: cifras y separador decimal, sin signo negativo.
+        /// </summary>
+        private void tbAltura_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.KeyChar = (char)FuncionesControl.VTecla(tbAltura.Text, e.KeyChar, 2);
+            if (e.KeyChar == 0)
+                e.Handled = true;
+        }
+
+        private void btnAceptar_Click(object sender, EventArgs e)
+        {
+            if (!FuncionesControl.valid(tbAltura.Text) || double.Parse(tbAltura.Text) <= 0)
+            {
+                MessageBox.Show("Introduzca la altura máxima de los conductos rectangulares (mm)", "Altura máxima", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Constantes.H_max = double.Parse(tbAltura.Text);
+            Constantes.Hi_ha_canvis = true;
+            // Las dimensiones cambiadas a mano partían de la altura anterior.
+            FuncionesCalculoConductos.Inicialitzar_dimensions(1);
+            mdiform1.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Text =
+                "Cambiar altura de los conductos rectangulares [" + FuncionesControl.decimals(Constantes.H_max, 0, 1) + " mm]";
+            this.Hide();
+            if (Constantes.Resultats_carregat)
+                resultats.Recalcular();
+        }
+
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+        }
+    }
+}
