@@ -58,7 +58,7 @@ namespace Tortavel
         public static double gruix_material = 0;
 
         // Dibujo.
-        public static float LongitudDelVentilador = 60;
+        public static float LongitudDelVentilador = 1; // autoescalado: ventilador a 100 px del borde
         public static int Marge_dibuix = 10;
         public static float EscalaInicialX = 1000;
         public static float EscalaInicialY = 800;

@@ -67,8 +67,8 @@ namespace Tortavel
                         // Either separator key, comma or point, is answered with the machine's own
                         // separator code, so the typed character is normalised.
                         ASCII = separadorDecimal;
-                        for (int i = 1; i <= cadena.Length; i++) {
-                            if (cadena.Substring(i, 1).Equals(((char)separadorDecimal))) {
+                        for (int i = 0; i < cadena.Length; i++) {
+                            if (cadena[i] == separadorDecimal) {
                                 ASCII = 0;
                             }
                         }
@@ -92,13 +92,12 @@ namespace Tortavel
                     }
                     break;
 
-                // codi_tecla is an int, so the digits of its own ToString always parse. Every code
-                // not matched above is therefore returned unchanged; for example 65 comes back as
-                // 65.
+                // The key's own character must parse as a number: digits come back unchanged and
+                // any other key, for example 65 ("A"), gives 0.
                 default:
                     bool parsable = true;
                     try {
-                        double.Parse(codi_tecla.ToString());
+                        double.Parse(((char)codi_tecla).ToString());
                     }
                     catch {
                         parsable = false;

@@ -17,6 +17,9 @@ namespace Tortavel
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.archivoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.nuevoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.abrirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.guardarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.guardarComoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -24,6 +27,7 @@ namespace Tortavel
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.salirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.conductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.calculoDeConductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.redDeConductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resultadosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.opcionesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -31,6 +35,10 @@ namespace Tortavel
             this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.materialDeLosConductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.unidadesDePresiónToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rectangularesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.circularesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.paToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mmcaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ayudaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.informacionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -51,6 +59,9 @@ namespace Tortavel
             // archivoToolStripMenuItem
             // 
             this.archivoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.nuevoToolStripMenuItem,
+            this.abrirToolStripMenuItem,
+            this.toolStripSeparator3,
             this.guardarToolStripMenuItem,
             this.guardarComoToolStripMenuItem,
             this.toolStripSeparator1,
@@ -60,23 +71,38 @@ namespace Tortavel
             this.archivoToolStripMenuItem.Name = "archivoToolStripMenuItem";
             this.archivoToolStripMenuItem.Text = "&Archivo";
             // 
+            // nuevoToolStripMenuItem
+            // 
+            this.nuevoToolStripMenuItem.Name = "nuevoToolStripMenuItem";
+            this.nuevoToolStripMenuItem.Text = "&Nuevo";
+            this.nuevoToolStripMenuItem.Click += new System.EventHandler(this.nuevoToolStripMenuItem_Click);
+            // 
+            // abrirToolStripMenuItem
+            // 
+            this.abrirToolStripMenuItem.Name = "abrirToolStripMenuItem";
+            this.abrirToolStripMenuItem.Text = "&Abrir...";
+            this.abrirToolStripMenuItem.Click += new System.EventHandler(this.abrirToolStripMenuItem_Click);
+            // 
             // guardarToolStripMenuItem
             // 
             this.guardarToolStripMenuItem.Enabled = false;
             this.guardarToolStripMenuItem.Name = "guardarToolStripMenuItem";
             this.guardarToolStripMenuItem.Text = "&Guardar";
+            this.guardarToolStripMenuItem.Click += new System.EventHandler(this.guardarToolStripMenuItem_Click);
             // 
             // guardarComoToolStripMenuItem
             // 
             this.guardarComoToolStripMenuItem.Enabled = false;
             this.guardarComoToolStripMenuItem.Name = "guardarComoToolStripMenuItem";
             this.guardarComoToolStripMenuItem.Text = "Guardar &como...";
+            this.guardarComoToolStripMenuItem.Click += new System.EventHandler(this.guardarComoToolStripMenuItem_Click);
             // 
             // imprimirToolStripMenuItem
             // 
             this.imprimirToolStripMenuItem.Enabled = false;
             this.imprimirToolStripMenuItem.Name = "imprimirToolStripMenuItem";
             this.imprimirToolStripMenuItem.Text = "&Imprimir";
+            this.imprimirToolStripMenuItem.Click += new System.EventHandler(this.imprimirToolStripMenuItem_Click);
             // 
             // salirToolStripMenuItem
             // 
@@ -87,22 +113,31 @@ namespace Tortavel
             // conductosToolStripMenuItem
             // 
             this.conductosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.calculoDeConductosToolStripMenuItem,
             this.redDeConductosToolStripMenuItem,
             this.resultadosToolStripMenuItem});
             this.conductosToolStripMenuItem.Name = "conductosToolStripMenuItem";
             this.conductosToolStripMenuItem.Text = "&Conductos";
+            // 
+            // calculoDeConductosToolStripMenuItem
+            // 
+            this.calculoDeConductosToolStripMenuItem.Name = "calculoDeConductosToolStripMenuItem";
+            this.calculoDeConductosToolStripMenuItem.Text = "&Cálculo de conductos";
+            this.calculoDeConductosToolStripMenuItem.Click += new System.EventHandler(this.calculoDeConductosToolStripMenuItem_Click);
             // 
             // redDeConductosToolStripMenuItem
             // 
             this.redDeConductosToolStripMenuItem.Enabled = false;
             this.redDeConductosToolStripMenuItem.Name = "redDeConductosToolStripMenuItem";
             this.redDeConductosToolStripMenuItem.Text = "&Red de conductos";
+            this.redDeConductosToolStripMenuItem.Click += new System.EventHandler(this.redDeConductosToolStripMenuItem_Click);
             // 
             // resultadosToolStripMenuItem
             // 
             this.resultadosToolStripMenuItem.Enabled = false;
             this.resultadosToolStripMenuItem.Name = "resultadosToolStripMenuItem";
             this.resultadosToolStripMenuItem.Text = "R&esultados";
+            this.resultadosToolStripMenuItem.Click += new System.EventHandler(this.resultadosToolStripMenuItem_Click);
             // 
             // opcionesToolStripMenuItem
             // 
@@ -119,24 +154,58 @@ namespace Tortavel
             this.formaDeLosConductosToolStripMenuItem.Enabled = false;
             this.formaDeLosConductosToolStripMenuItem.Name = "formaDeLosConductosToolStripMenuItem";
             this.formaDeLosConductosToolStripMenuItem.Text = "&Forma de los conductos";
+            this.formaDeLosConductosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.rectangularesToolStripMenuItem,
+            this.circularesToolStripMenuItem});
+            this.formaDeLosConductosToolStripMenuItem.DropDownOpening += new System.EventHandler(this.formaDeLosConductosToolStripMenuItem_DropDownOpening);
+            // 
+            // rectangularesToolStripMenuItem
+            // 
+            this.rectangularesToolStripMenuItem.Name = "rectangularesToolStripMenuItem";
+            this.rectangularesToolStripMenuItem.Text = "&Rectangulares";
+            this.rectangularesToolStripMenuItem.Click += new System.EventHandler(this.rectangularesToolStripMenuItem_Click);
+            // 
+            // circularesToolStripMenuItem
+            // 
+            this.circularesToolStripMenuItem.Name = "circularesToolStripMenuItem";
+            this.circularesToolStripMenuItem.Text = "&Circulares";
+            this.circularesToolStripMenuItem.Click += new System.EventHandler(this.circularesToolStripMenuItem_Click);
             // 
             // definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem
             // 
             this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Enabled = false;
             this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Name = "definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem";
             this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Text = "Definir altura máxima de los conductos rectangulares";
+            this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Click += new System.EventHandler(this.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem_Click);
             // 
             // materialDeLosConductosToolStripMenuItem
             // 
             this.materialDeLosConductosToolStripMenuItem.Enabled = false;
             this.materialDeLosConductosToolStripMenuItem.Name = "materialDeLosConductosToolStripMenuItem";
             this.materialDeLosConductosToolStripMenuItem.Text = "&Material de los conductos";
+            this.materialDeLosConductosToolStripMenuItem.Click += new System.EventHandler(this.materialDeLosConductosToolStripMenuItem_Click);
             // 
             // unidadesDePresiónToolStripMenuItem
             // 
             this.unidadesDePresiónToolStripMenuItem.Enabled = false;
             this.unidadesDePresiónToolStripMenuItem.Name = "unidadesDePresiónToolStripMenuItem";
             this.unidadesDePresiónToolStripMenuItem.Text = "&Unidades de presión";
+            this.unidadesDePresiónToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.paToolStripMenuItem,
+            this.mmcaToolStripMenuItem});
+            this.unidadesDePresiónToolStripMenuItem.DropDownOpening += new System.EventHandler(this.unidadesDePresiónToolStripMenuItem_DropDownOpening);
+            // 
+            // paToolStripMenuItem
+            // 
+            this.paToolStripMenuItem.Name = "paToolStripMenuItem";
+            this.paToolStripMenuItem.Text = "&Pa";
+            this.paToolStripMenuItem.Click += new System.EventHandler(this.paToolStripMenuItem_Click);
+            // 
+            // mmcaToolStripMenuItem
+            // 
+            this.mmcaToolStripMenuItem.Name = "mmcaToolStripMenuItem";
+            this.mmcaToolStripMenuItem.Text = "&mm.c.a.";
+            this.mmcaToolStripMenuItem.Click += new System.EventHandler(this.mmcaToolStripMenuItem_Click);
             // 
             // ayudaToolStripMenuItem
             // 
@@ -170,6 +239,9 @@ namespace Tortavel
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem archivoToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem nuevoToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem abrirToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         public System.Windows.Forms.ToolStripMenuItem guardarToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem guardarComoToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
@@ -177,6 +249,7 @@ namespace Tortavel
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem conductosToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem calculoDeConductosToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem redDeConductosToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem resultadosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem opcionesToolStripMenuItem;
@@ -184,6 +257,10 @@ namespace Tortavel
         public System.Windows.Forms.ToolStripMenuItem definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem materialDeLosConductosToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem unidadesDePresiónToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem rectangularesToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem circularesToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem paToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem mmcaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ayudaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem informacionToolStripMenuItem;
     }
