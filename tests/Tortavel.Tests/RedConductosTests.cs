@@ -1,0 +1,290 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tortavel.Tests
+{
+    /// <summary>Drawing, editing, airflows and files of a duct network, driven through CalculoConductos' buttons and dialogs.</summary>
+    public class RedConductosTests
+    {
+        static FuncionesGraficos.tablaDeTramos Red { get { return FuncionesGraficos.miTabla; } }
+
+        static T Abierto<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
+
+        static void Longitud(string metros)
+        {
+            var d = Abierto<Longitud_dg>();
+            d.tbLongitud.Text = metros;
+            d.btnAceptar.PerformClick();
+        }
+
+        static void Difusor(CalculoConductos calculo, string caudal)
+        {
+            Ui.Click(calculo, "btnFinal_Click");
+            var d = Abierto<DIFUS_Q>();
+            d.tbCaudal.Text = caudal;
+            d.btnAceptar.PerformClick();
+        }
+
+        static void Deriv<T>(CalculoConductos calculo, string boton, bool derecha) where T : Form
+        {
+            Ui.Click(calculo, boton);
+            var d = Abierto<T>();
+            Ui.Field<RadioButton>(d, derecha ? "rbDerecha" : "rbIzquierda").Checked = true;
+            Ui.Field<Button>(d, "btnAceptar").PerformClick();
+        }
+
+        /// <summary>Runs the drawing while a timer answers every length dialog that buscarTramo opens modally.</summary>
+        static void ConTramosSiguientes(string metros, Action dibujar)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<Longitud_dg>().FirstOrDefault(f => f.Modal);
+                if (d != null) { d.tbLongitud.Text = metros; d.btnAceptar.PerformClick(); }
+            };
+            timer.Start();
+            try { dibujar(); } finally { timer.Stop(); }
+        }
+
+        static CalculoConductos Abrir(MDIform1 main)
+        {
+            FuncionesControl.buscarSeparadorDecmial();
+            main.Show();
+            main.calculoDeConductosToolStripMenuItem.PerformClick();
+            return Abierto<CalculoConductos>();
+        }
+
+        /// <summary>Fan, one duct, a T whose two branches end in diffusers of 300 and 200 m³/h.</summary>
+        static void RedEnT(CalculoConductos calculo)
+        {
+            ConTramosSiguientes("2", () =>
+            {
+                Ui.Click(calculo, "btnRecto_Click"); Longitud("4");
+                Ui.Click(calculo, "btnT_Click"); Longitud("3");
+                Difusor(calculo, "300");
+                Difusor(calculo, "200");
+            });
+        }
+
+        [Fact]
+        public void DrawsANetworkWithEveryElementUntilItCloses()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                ConTramosSiguientes("2", () =>
+                {
+                    Ui.Click(calculo, "btnRecto_Click"); Longitud("4");
+                    Ui.Click(calculo, "btnCodo_Click");
+                    var codo = Abierto<COLZE_dg>(); codo.rb90Derecha.Checked = true; codo.btnAceptar.PerformClick();
+                    Assert.Equal(90, Red.tramo[1].elm[2].angle_rel);
+                    Ui.Click(calculo, "btnRecto_Click"); Longitud("3");
+                    Ui.Click(calculo, "btnT_Click"); Longitud("3");
+                    Deriv<DERIV_dg90>(calculo, "btnY90_Click", false); Longitud("2");
+                    Difusor(calculo, "300");                       // straight end; the 90° branch gets 2 m
+                    Deriv<DERIV_dg45>(calculo, "btnY_Click", true); Longitud("2");
+                    Difusor(calculo, "200");
+                    Difusor(calculo, "150");                       // 45° branch; then the T's second branch
+                    Ui.Click(calculo, "btnTrecto_Click"); Longitud("2");
+                    Difusor(calculo, "100");
+                    Difusor(calculo, "100");
+                    Ui.Click(calculo, "btn2YRecto_Click"); Longitud("1");
+                    Difusor(calculo, "80");
+                    Difusor(calculo, "80");
+                    Difusor(calculo, "80");
+                });
+                Assert.Equal("ultim", Red.ultim_dibuixat);
+                Assert.Equal(13, Red.numTramos);
+                Assert.Equal(8, Red.num_difussors);
+                Assert.Equal(1090, Red.Q_total);
+                Assert.Equal(1090, FuncionesGraficos.resumen[0].Qm);
+                Assert.Equal(7, FuncionesGraficos.resumen[1].L, 3);       // 4 m + 3 m of duct around the elbow
+                var tipos = Enumerable.Range(1, 13).SelectMany(t => Red.tramo[t].elm.Select(e => e.tipo)).Distinct().ToList();
+                foreach (var tipo in new[] { "tub", "colze", "T", "ds", "dd", "difussor" }) Assert.Contains(tipo, tipos);
+                Assert.True(Constantes.Hi_ha_canvis);
+            }
+        }
+
+        [Fact]
+        public void FanMovesAndTurnsBeforeDrawingThenUndoZoomAndAutoscale()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                Ui.Click(calculo, "btnRotarVenatilador_Click");
+                Assert.Equal(90, Red.tramo[1].angulo_abs);
+                Assert.Equal(1, FuncionesGraficos.posicionVentilador);
+                var avisos = Ui.Run(() => Ui.Click(calculo, "btnMoverVentilador_Click"));
+                Assert.Contains("Marque con el ratón", avisos.Single());
+                calculo.GetType().GetMethod("pbDibujo_MouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(calculo, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 200, 150, 0) });
+                Assert.Equal(200, Red.tramo[1].X);
+                Assert.Equal(150, Red.tramo[1].Y);
+
+                Ui.Click(calculo, "btnRecto_Click"); Longitud("2");
+                Assert.Equal("tub", Red.ultim_dibuixat);
+                Ui.Click(calculo, "btnMas_Click");
+                Ui.Click(calculo, "btnAutoescalado_Click");
+                Assert.Equal(100, Red.tramo[1].X);                      // LongitudDelVentilador × 100
+                Assert.Equal(calculo.pbDibujo.Height / 2, Red.tramo[1].Y);
+                Ui.Click(calculo, "btnDeshacer_Click");
+                Assert.Equal("", Red.ultim_dibuixat);
+                Assert.Equal(0, Red.tramo[1].num_elm);
+            }
+        }
+
+        [Fact]
+        public void ChangesTheDiffusersAirflows()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                RedEnT(calculo);
+                Ui.Click(calculo, "btnModificarCaudales_Click");
+                var caudales = Abierto<CambiarCaudales>();
+                Assert.Equal("300", caudales.dgvCaudales[1, 1].Value);
+                caudales.dgvCaudales[1, 1].Value = "450";
+                caudales.dgvCaudales[3, 2].Value = "NO DEF";
+                caudales.btnAceptar.PerformClick();
+                Assert.Equal(650, Red.Q_total);
+                Assert.Equal(450, Red.tramo[2].elm[Red.tramo[2].num_elm].Magnitud);
+                Assert.Equal(450, FuncionesGraficos.tablaDifusores[2].caudalDifusor);
+                Assert.Equal(650, FuncionesGraficos.resumen[1].Qm);
+                Assert.Equal(-1, FuncionesGraficos.tablaDifusores[3].regADifusor);
+            }
+        }
+
+        [Fact]
+        public void EmptiesAndRemovesASection()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                RedEnT(calculo);
+                Ui.Click(calculo, "btnModificarRed_Click");
+                var red = Abierto<CambiarRed>();
+                Assert.Equal(3, red.cbTramo.Items.Count);
+                red.cbTramo.SelectedItem = 3;
+                red.btnAceptar.PerformClick();
+                Assert.Equal("T", Red.ultim_dibuixat);       // section 3 is open again after its T
+                Assert.Equal(3, Red.tramoActual);
+                Assert.Equal(300, Red.Q_total);
+                Assert.True(calculo.timer1.Enabled);
+                ConTramosSiguientes("2", () => { Ui.Click(calculo, "btnRecto_Click"); Longitud("1"); Difusor(calculo, "250"); });
+                Assert.Equal("ultim", Red.ultim_dibuixat);
+                Assert.Equal(550, Red.Q_total);
+
+                Ui.Click(calculo, "btnModificarRed_Click");
+                red = Abierto<CambiarRed>();
+                red.cbTramo.SelectedItem = 2;
+                red.rbEliminar.Checked = true;
+                red.btnAceptar.PerformClick();
+                Assert.Equal(1, Red.numTramos);                 // the T became an elbow towards the other branch
+                Assert.Equal("colze", Red.tramo[1].elm[2].tipo);
+                Assert.Equal(250, Red.Q_total);
+                Assert.Equal("ultim", Red.ultim_dibuixat);
+            }
+        }
+
+        [Fact]
+        public void SavesStartsNewAndOpensTheSameNetwork()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                RedEnT(calculo);
+                Ui.Click(calculo, "timer1_Tick");               // closed network: fitted and repainted whole
+                Constantes.Conductes = 2;
+                string fitxer = Path.Combine(Path.GetTempPath(), "red_conductos_test.xml");
+                FuncionesIO.Guardar_Xarxa(fitxer);
+                Assert.False(Constantes.Hi_ha_canvis);
+                var resumen = FuncionesGraficos.resumen.Select(r => r.Qm + "/" + r.L + "/" + r.c_izquierda + "/" + r.c_derecha).ToList();
+                var dibujo = new Bitmap(calculo.pbDibujo.Image);
+
+                main.nuevoToolStripMenuItem.PerformClick();
+                Assert.Equal("", Red.ultim_dibuixat);
+                Assert.Equal(1, Constantes.Conductes);
+                Assert.False(main.guardarToolStripMenuItem.Enabled);
+
+                calculo.novaXarxa();
+                FuncionesIO.Obrir_Xarxa(fitxer, calculo.pbDibujo);
+                Assert.Equal("ultim", Red.ultim_dibuixat);
+                Assert.Equal(500, Red.Q_total);
+                Assert.Equal(2, Constantes.Conductes);
+                Assert.Equal("NO DEF", FuncionesGraficos.tablaDifusores[2].modeloDifusor);
+                Assert.Equal(resumen, FuncionesGraficos.resumen.Select(r => r.Qm + "/" + r.L + "/" + r.c_izquierda + "/" + r.c_derecha).ToList());
+                var abierto = (Bitmap)calculo.pbDibujo.Image;
+                for (int x = 0; x < abierto.Width; x += 7)
+                    for (int y = 0; y < abierto.Height; y += 7)
+                        Assert.Equal(dibujo.GetPixel(x, y), abierto.GetPixel(x, y));
+            }
+        }
+
+        [Fact]
+        public void NewAsksBeforeLosingUnsavedChanges()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                Ui.Click(calculo, "btnRecto_Click"); Longitud("2");
+                var avisos = Ui.Run(() => main.nuevoToolStripMenuItem.PerformClick());
+                Assert.Contains("cambios sin guardar", avisos.Single());
+                Assert.Equal("tub", Red.ultim_dibuixat);        // the box closed without Yes: nothing lost
+            }
+        }
+
+        [Fact]
+        public void HarmlessMistakesAreRefused()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                Ui.Click(calculo, "timer1_Tick");
+                Assert.False(Ui.Field<Button>(calculo, "btnCodo").Enabled);
+                Assert.False(Ui.Field<Button>(calculo, "btnFinal").Enabled);
+                Assert.False(main.guardarToolStripMenuItem.Enabled);
+
+                var longitud = new Longitud_dg(calculo.pbDibujo, Graphics.FromImage(calculo.pbDibujo.Image));
+                foreach (char c in "4a.b5.x")
+                {
+                    var e = new KeyPressEventArgs(c);
+                    longitud.GetType().GetMethod("tbLongitud_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(longitud, new object[] { null, e });
+                    if (!e.Handled) longitud.tbLongitud.Text += e.KeyChar;
+                }
+                Assert.Matches("^4[.,]5$", longitud.tbLongitud.Text);
+
+                var difusor = new DIFUS_Q(calculo.pbDibujo, Graphics.FromImage(calculo.pbDibujo.Image));
+                difusor.Show();
+                difusor.tbCaudal.Text = "";
+                var avisos = Ui.Run(() => difusor.btnAceptar.PerformClick());
+                Assert.Contains("caudal", avisos.Single());
+                Assert.Equal("", Red.ultim_dibuixat);
+                difusor.Close();
+            }
+        }
+
+        [Fact]
+        public void ChosenModelGoesToTheDiffuserTable()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                Ui.Click(calculo, "btnRecto_Click"); Longitud("3");
+                Ui.Click(calculo, "btnFinal_Click");
+                var d = Abierto<DIFUS_Q>();
+                d.tbCaudal.Text = "250";
+                d.ElementoSeleccionado("DC-300", 12.4);
+                Assert.Equal("ultim", Red.ultim_dibuixat);
+                Assert.Equal("DC-300", FuncionesGraficos.tablaDifusores[1].modeloDifusor);
+                Assert.Equal(12.4, FuncionesGraficos.tablaDifusores[1].presionDifusor);
+                Assert.Equal(250, FuncionesGraficos.tablaDifusores[1].caudalDifusor);
+                Assert.Equal(12, Red.tramo[1].elm[2].Magnitud2);  // the drawing table keeps whole numbers
+                Assert.Equal(250, FuncionesGraficos.resumen[1].Qm);
+            }
+        }
+    }
+}
