@@ -278,7 +278,7 @@ namespace Tortavel
                 while (tot.Length > 0)
                 {
                     tros = "";
-                    while ((tot.Substring(0, 1) == " ") && (tot.Length > 0)) { tros = tros + tot.Substring(0, 1); if (tot.Length > 0)  { tot = tot.Substring(1, tot.Length - 1); }; if (tot.Length > 0) { tot = tot.Substring(3, tot.Length - 3); } };
+                    while ((tot.Length > 0) && (tot.Substring(0, 1) != " ")) { tros = tros + tot.Substring(0, 1); tot = tot.Substring(1, tot.Length - 1); }; if (tot.Length > 0) { tot = tot.TrimStart(' ', '/'); };
                     if (FuncionesControl.valid(tros) == true)
                     {
                         MeuMall2.Text = FuncionesControl.decimals(FuncionesGraficos.miTabla.tramo[Convert.ToInt32(tros)].elm[FuncionesGraficos.miTabla.tramo[Convert.ToInt32(tros)].num_elm].Magnitud2 / mxc_divisor, 2, 0);
@@ -912,8 +912,8 @@ namespace Tortavel
 
         /// <summary>
         /// Writes one section row of the rectangular grid: velocity in column 2, W and H in columns
-        /// 4 and 5, linear loss in column 6. The +/- handlers rely on W and H being in columns 4
-        /// and 5.
+        /// 4 and 5, linear loss in column 6 and the section's loss P in column 7. The +/- handlers
+        /// rely on W and H being in columns 4 and 5.
         /// </summary>
         public void Enviar_a_taula_rect(DataGridView MeuMall, float V, float W, float H, float DPL, float P, int fila)
         {
@@ -932,11 +932,12 @@ namespace Tortavel
             }
             // Perdua lineal
             funcionesInicializacion.Afegir3(MeuMall, fila, 6, DPL.ToString(), 3, 4);
+            funcionesInicializacion.Afegir(MeuMall, fila, 7, P.ToString(), 2, 4);
 
         }
         /// <summary>
-        /// Circular counterpart: velocity in column 2, diameter in column 4, and linear loss in
-        /// column 5, one column earlier than the rectangular layout.
+        /// Circular counterpart: velocity in column 2, diameter in column 4, linear loss in column 5
+        /// and P in column 6, one column earlier than the rectangular layout.
         /// </summary>
         public void Enviar_a_taula_circ(DataGridView MeuMall, float V, float D, float DPL, float P, int fila)
         {
@@ -945,6 +946,7 @@ namespace Tortavel
 
             // Perdua lineal
             funcionesInicializacion.Afegir3(MeuMall, fila, 5, DPL.ToString(), 3, 4);
+            funcionesInicializacion.Afegir(MeuMall, fila, 6, P.ToString(), 2, 4);
 
         }
 

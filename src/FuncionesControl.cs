@@ -127,7 +127,7 @@ namespace Tortavel
 
                     // The length check stops Substring from running on an empty string.
                     if (cadena.Length > 0) {
-                        cadena = cadena.Substring(1, cadena.Length - 1);
+                        cadena = cadena.Substring(0, cadena.Length - 1);
                     }
                     break;
 
@@ -151,7 +151,7 @@ namespace Tortavel
                         }
                         else {
                             ASCII = VTecla(cadena, codi_tecla, filtre);
-                            cadena = cadena + (char)ASCII; 
+                            if (ASCII != 0) cadena = cadena + (char)ASCII; 
                         }
                     }
                     break;
@@ -183,7 +183,7 @@ namespace Tortavel
                         }
                         else {
                             ASCII = VTecla(cadena, codi_tecla, filtre);
-                            cadena = cadena + (char)ASCII;
+                            if (ASCII != 0) cadena = cadena + (char)ASCII;
                         }
                     }
                     break;
@@ -199,9 +199,9 @@ namespace Tortavel
                         cadena = "";
                     }
                     // A lone "0" is cleared first, so typing 5 on "0" gives "5" rather than "05".
-                    // The appended character is whatever code VTecla returns.
+                    // The appended character is the code VTecla returns; a key it drops (0) adds nothing.
                     ASCII = VTecla(cadena, codi_tecla, filtre);
-                    cadena = cadena + (char)ASCII;
+                    if (ASCII != 0) cadena = cadena + (char)ASCII;
                     break;
             }
             return cadena;

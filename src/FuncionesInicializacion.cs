@@ -166,6 +166,15 @@ namespace Tortavel
                 }
             }
 
+            // Última columna: la pérdida de carga del tramo (lineal, de codos y derivaciones y, con
+            // recuperación estática, la recuperada), la P de Enviar_a_taula_rect/circ.
+            MeuMall.ColumnCount = MeuMall.ColumnCount + 1;
+            DataGridViewCell CellP = MeuMall[MeuMall.ColumnCount - 1, 0];
+            CellP.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            CellP.Style.Font = new Font(MeuMall.Font, FontStyle.Bold);
+            CellP.Style.WrapMode = DataGridViewTriState.True;
+            CellP.Value = unitat == 0 ? "Pérdida de carga\r\n(mm.c.a.)" : "Pérdida de carga\r\n(Pa)";
+
             // Gives every data cell colour code 0 and leaves the header row untouched. This must
             // run before the column recolouring at the end, or it would overwrite it.
             for (Fila = 1; Fila <= MeuMall.RowCount - 1; Fila++)

@@ -282,22 +282,22 @@ namespace Tortavel
         }
 
         /// <summary>
-        /// Builds the cell value one key at a time with FuncionesControl.VCadena, using the first
-        /// selected column and row.
+        /// Builds the cell value one key at a time with FuncionesControl.VCadena in the grid's text
+        /// buffer (cleared by Camins_CellClick), on the current cell.
         /// </summary>
         private void Camins_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int columna = Camins.SelectedColumns[0].Index;
-            int fila = Camins.SelectedRows[0].Index;
+            int columna = Camins.CurrentCell.ColumnIndex;
+            int fila = Camins.CurrentCell.RowIndex;
             DataGridViewCell c = Camins[columna, fila];
 
-            if (Camins.SelectedColumns[0].Index == 1)
+            if (columna == 1)
             {
                 // Accepts keys only while the current value is shorter than 7 characters;
                 // backspace (8) is always accepted, so a full cell can still be shortened.
                 if (c.Value.ToString().Length < 7 || e.KeyChar == 8)
                 {
-                    c.Value = FuncionesControl.VCadena(Camins.Text, e.KeyChar, 2);
+                    c.Value = Camins.Text = FuncionesControl.VCadena(Camins.Text, e.KeyChar, 2);
                     Constantes.Modif_cell = true;
                 }
             }
@@ -340,7 +340,7 @@ namespace Tortavel
                 while (cadena.Length > 0)
                 {
                     c = "";
-                    while (!cadena.Substring(1, 1).Equals(" ") && cadena.Length > 0)
+                    while (cadena.Length > 0 && !cadena.Substring(0, 1).Equals(" "))
                     {
                         c += cadena.Substring(0, 1);
                         if (cadena.Length > 0)
@@ -400,7 +400,7 @@ namespace Tortavel
                     while (cadena.Length > 0)
                     {
                         c = "";
-                        while (cadena.Substring(1, 1) != " " && cadena.Length > 0)
+                        while (cadena.Length > 0 && cadena.Substring(0, 1) != " ")
                         {
                             c += (cadena.Substring(0, 1));
                             if (cadena.Length > 0)
@@ -472,7 +472,7 @@ namespace Tortavel
                             milb4.Text = funcionesCalculoConductos.Calcular_SuperficieXapa();
                             Perdues.Refresh();
                             Camins.Refresh();
-                            Constantes.rectan.Visible = false;
+                            if (Constantes.rectan != null) Constantes.rectan.Visible = false; // Mono activa la ventana hija antes de su Load
                         }
                     }
                 }
@@ -537,6 +537,7 @@ namespace Tortavel
             // 
             // Perdues
             // 
+            Perdues.AllowUserToAddRows = false;
             Perdues.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             Perdues.ColumnHeadersVisible = false;
             Perdues.Location = new Point(55, 26);
@@ -550,6 +551,7 @@ namespace Tortavel
             // 
             // Camins
             // 
+            Camins.AllowUserToAddRows = false;
             Camins.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             Camins.ColumnHeadersVisible = false;
             Camins.Location = new Point(55, 396);
