@@ -190,6 +190,13 @@ namespace Tortavel.Tests
             }
         }
 
+        /// <summary>Every cell of the losses grid that the results window computes for the network.</summary>
+        static string Calculo()
+        {
+            Constantes.resultats.Recalcular();
+            return string.Join("|", Constantes.resultats.Perdues.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+        }
+
         [Fact]
         public void SavesStartsNewAndOpensTheSameNetwork()
         {
@@ -199,6 +206,11 @@ namespace Tortavel.Tests
                 RedEnT(calculo);
                 Ui.Click(calculo, "timer1_Tick");               // closed network: fitted and repainted whole
                 Constantes.Conductes = 2;
+                Constantes.material_actual = "Chapa galvanizada";
+                Constantes.v_ini = 5;
+                Constantes.resultats.Show();
+                var calculado = Calculo();
+                Assert.NotEqual("", Convert.ToString(Constantes.resultats.Perdues[2, 1].Value));   // velocity of section 1
                 string fitxer = Path.Combine(Path.GetTempPath(), "red_conductos_test.xml");
                 FuncionesIO.Guardar_Xarxa(fitxer);
                 Assert.False(Constantes.Hi_ha_canvis);
@@ -215,6 +227,7 @@ namespace Tortavel.Tests
                 Assert.Equal("ultim", Red.ultim_dibuixat);
                 Assert.Equal(500, Red.Q_total);
                 Assert.Equal(2, Constantes.Conductes);
+                Assert.Equal(calculado, Calculo());
                 Assert.Equal("NO DEF", FuncionesGraficos.tablaDifusores[2].modeloDifusor);
                 Assert.Equal(resumen, FuncionesGraficos.resumen.Select(r => r.Qm + "/" + r.L + "/" + r.c_izquierda + "/" + r.c_derecha).ToList());
                 var abierto = (Bitmap)calculo.pbDibujo.Image;
