@@ -12,6 +12,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Tortavel.Models.New;
 
 namespace Tortavel.Models
 {

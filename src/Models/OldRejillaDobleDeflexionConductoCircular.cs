@@ -6,6 +6,7 @@
  * shared fields that call writes come after the tables built here.
  */
 using System.Collections.Generic;
+using Tortavel.Models.New;
 
 namespace Tortavel.Models
 {
