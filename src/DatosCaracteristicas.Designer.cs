@@ -71,6 +71,7 @@ namespace Tortavel
             // 
             // gridDatos
             // 
+            this.gridDatos.AllowUserToAddRows = false;
             this.gridDatos.CausesValidation = false;
             this.gridDatos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridDatos.ColumnHeadersVisible = false;

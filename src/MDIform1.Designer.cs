@@ -23,6 +23,12 @@ namespace Tortavel
             this.imprimirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.salirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.seleccionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.difusoresToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rejillasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.compuertasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bocasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSeleccion1 = new Tortavel.MenuSeleccion();
             this.conductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.redDeConductosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resultadosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -40,6 +46,7 @@ namespace Tortavel
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.archivoToolStripMenuItem,
+            this.seleccionToolStripMenuItem,
             this.conductosToolStripMenuItem,
             this.opcionesToolStripMenuItem,
             this.ayudaToolStripMenuItem});
@@ -83,6 +90,50 @@ namespace Tortavel
             this.salirToolStripMenuItem.Name = "salirToolStripMenuItem";
             this.salirToolStripMenuItem.Text = "&Salir";
             this.salirToolStripMenuItem.Click += new System.EventHandler(this.salirToolStripMenuItem_Click);
+            // 
+            // seleccionToolStripMenuItem
+            // 
+            this.seleccionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.difusoresToolStripMenuItem,
+            this.rejillasToolStripMenuItem,
+            this.compuertasToolStripMenuItem,
+            this.bocasToolStripMenuItem});
+            this.seleccionToolStripMenuItem.Name = "seleccionToolStripMenuItem";
+            this.seleccionToolStripMenuItem.Text = "&Selección";
+            // 
+            // difusoresToolStripMenuItem
+            // 
+            this.difusoresToolStripMenuItem.Name = "difusoresToolStripMenuItem";
+            this.difusoresToolStripMenuItem.Tag = Tortavel.TipoSeleccion.Difusores;
+            this.difusoresToolStripMenuItem.Text = "&Difusores";
+            this.difusoresToolStripMenuItem.Click += new System.EventHandler(this.seleccionFamiliaToolStripMenuItem_Click);
+            // 
+            // rejillasToolStripMenuItem
+            // 
+            this.rejillasToolStripMenuItem.Name = "rejillasToolStripMenuItem";
+            this.rejillasToolStripMenuItem.Tag = Tortavel.TipoSeleccion.Rejillas;
+            this.rejillasToolStripMenuItem.Text = "&Rejillas";
+            this.rejillasToolStripMenuItem.Click += new System.EventHandler(this.seleccionFamiliaToolStripMenuItem_Click);
+            // 
+            // compuertasToolStripMenuItem
+            // 
+            this.compuertasToolStripMenuItem.Name = "compuertasToolStripMenuItem";
+            this.compuertasToolStripMenuItem.Tag = Tortavel.TipoSeleccion.Compuertas;
+            this.compuertasToolStripMenuItem.Text = "&Compuertas";
+            this.compuertasToolStripMenuItem.Click += new System.EventHandler(this.seleccionFamiliaToolStripMenuItem_Click);
+            // 
+            // bocasToolStripMenuItem
+            // 
+            this.bocasToolStripMenuItem.Name = "bocasToolStripMenuItem";
+            this.bocasToolStripMenuItem.Tag = Tortavel.TipoSeleccion.Bocas;
+            this.bocasToolStripMenuItem.Text = "&Bocas";
+            this.bocasToolStripMenuItem.Click += new System.EventHandler(this.seleccionFamiliaToolStripMenuItem_Click);
+            // 
+            // menuSeleccion1
+            // 
+            this.menuSeleccion1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.menuSeleccion1.Name = "menuSeleccion1";
+            this.menuSeleccion1.Visible = false;
             // 
             // conductosToolStripMenuItem
             // 
@@ -156,6 +207,7 @@ namespace Tortavel
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Controls.Add(this.menuSeleccion1);
             this.Controls.Add(this.menuStrip1);
             this.IsMdiContainer = true;
             this.MainMenuStrip = this.menuStrip1;
@@ -176,6 +228,12 @@ namespace Tortavel
         public System.Windows.Forms.ToolStripMenuItem imprimirToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem seleccionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem difusoresToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem rejillasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem compuertasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bocasToolStripMenuItem;
+        private Tortavel.MenuSeleccion menuSeleccion1;
         private System.Windows.Forms.ToolStripMenuItem conductosToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem redDeConductosToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem resultadosToolStripMenuItem;

@@ -1033,6 +1033,8 @@ namespace Tortavel
 
         private void Seleccion_Load_1(object sender, EventArgs e)
         {
+            // Under Mono the overlapping group boxes are not stacked by their order in Controls.
+            gbCaudal.BringToFront();
         }
 
         private void rb700_CheckedChanged(object sender, EventArgs e)

@@ -119,9 +119,9 @@ namespace Tortavel
             tableLayoutPanel1.Name = "tableLayoutPanel1";
             tableLayoutPanel1.RowCount = 6;
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
-            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 70F));
+            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 80F));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 31F));
-            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 69F));
+            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 80F));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 28F));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 82F));
             tableLayoutPanel1.Size = new Size(297, 260);
@@ -302,7 +302,7 @@ namespace Tortavel
             menuStrip1.Location = new Point(1, 32);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Padding = new Padding(0);
-            menuStrip1.Size = new Size(147, 70);
+            menuStrip1.Size = new Size(147, 80);
             menuStrip1.TabIndex = 8;
             menuStrip1.Text = "menuStrip1";
             // 
