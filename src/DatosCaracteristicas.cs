@@ -164,9 +164,9 @@ namespace Tortavel
 
             
             // Height falls back to alt at the buenas[0,0] index. corr always comes from that same
-            // index, even when the caller passed its own height.
+            // index, even when the caller passed its own height (VL mode does not use it).
             double altura = _altura ?? ModuloPublico.alt[int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString())];
-            double corr = ModuloPublico.corr[int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString())];
+            double corr = ModuloPublico.VL ? 0 : ModuloPublico.corr[int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString())];
             // idx picks the row of nomprec and AREAS in the legacy case 1/2 formulas. The cast
             // truncates toward zero, like the Math.Truncate calls above.
             idx = _modeloIdx ?? (int)ModuloPublico.buenas[0, 0];
