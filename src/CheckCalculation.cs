@@ -108,8 +108,6 @@ namespace Tortavel
         {
             try
             {
-                // The EPPlus license context is set before any package is constructed.
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 mCalculationsXls = Directory.GetFiles(Path, "*.xlsx").Select(f => new ExcelPackage(new FileInfo(f))).ToArray();
                 return true;
             }
@@ -119,6 +117,11 @@ namespace Tortavel
         }
 
         /// <summary>
+        /// Every sheet of the workbooks that Open loaded.
+        /// </summary>
+        public IEnumerable<ExcelWorksheet> Hojas => mCalculationsXls.SelectMany(p => p.Workbook.Worksheets);
+
+        /// <summary>
         /// Starts an empty in-memory results package; the destination path is given later to
         /// SaveResults, and the result sheets are added on demand by WriteHeader.
         /// </summary>
@@ -126,7 +129,6 @@ namespace Tortavel
         {
             try
             {
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 mResultsXls = new ExcelPackage();
                 return true;
             }
@@ -295,6 +297,7 @@ namespace Tortavel
             ws.Cells[$"A{mLastResultRow}"].Value = "NoENC";
             ws.Cells[$"B{mLastResultRow}"].Value = model;
             ws.Cells[$"M{mLastResultRow}"].Value = "No implementado en la App";
+            ws.Cells[$"A{mLastResultRow}:M{mLastResultRow}"].Style.Fill.PatternType = ExcelFillStyle.Solid;
             ws.Cells[$"A{mLastResultRow}:M{mLastResultRow}"].Style.Fill.BackgroundColor.SetColor(Color.Red);
 
             mLastResultRow++;

@@ -39,6 +39,7 @@ namespace Tortavel
             this.unidadesDePresiónToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ayudaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.informacionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.comprobarCalculosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -192,7 +193,8 @@ namespace Tortavel
             // ayudaToolStripMenuItem
             // 
             this.ayudaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.informacionToolStripMenuItem});
+            this.informacionToolStripMenuItem,
+            this.comprobarCalculosToolStripMenuItem});
             this.ayudaToolStripMenuItem.Name = "ayudaToolStripMenuItem";
             this.ayudaToolStripMenuItem.Text = "A&yuda";
             // 
@@ -201,6 +203,12 @@ namespace Tortavel
             this.informacionToolStripMenuItem.Name = "informacionToolStripMenuItem";
             this.informacionToolStripMenuItem.Text = "&Información";
             this.informacionToolStripMenuItem.Click += new System.EventHandler(this.informacionToolStripMenuItem_Click);
+            // 
+            // comprobarCalculosToolStripMenuItem
+            // 
+            this.comprobarCalculosToolStripMenuItem.Name = "comprobarCalculosToolStripMenuItem";
+            this.comprobarCalculosToolStripMenuItem.Text = "&Comprobar cálculos";
+            this.comprobarCalculosToolStripMenuItem.Click += new System.EventHandler(this.comprobarCalculosToolStripMenuItem_Click);
             // 
             // MDIform1
             // 
@@ -244,5 +252,6 @@ namespace Tortavel
         public System.Windows.Forms.ToolStripMenuItem unidadesDePresiónToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ayudaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem informacionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem comprobarCalculosToolStripMenuItem;
     }
 }
