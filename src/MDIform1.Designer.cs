@@ -47,6 +47,7 @@ namespace Tortavel
             this.mmcaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ayudaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.informacionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.comprobarCalculosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -261,7 +262,8 @@ namespace Tortavel
             // ayudaToolStripMenuItem
             // 
             this.ayudaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.informacionToolStripMenuItem});
+            this.informacionToolStripMenuItem,
+            this.comprobarCalculosToolStripMenuItem});
             this.ayudaToolStripMenuItem.Name = "ayudaToolStripMenuItem";
             this.ayudaToolStripMenuItem.Text = "A&yuda";
             // 
@@ -270,6 +272,12 @@ namespace Tortavel
             this.informacionToolStripMenuItem.Name = "informacionToolStripMenuItem";
             this.informacionToolStripMenuItem.Text = "&Información";
             this.informacionToolStripMenuItem.Click += new System.EventHandler(this.informacionToolStripMenuItem_Click);
+            // 
+            // comprobarCalculosToolStripMenuItem
+            // 
+            this.comprobarCalculosToolStripMenuItem.Name = "comprobarCalculosToolStripMenuItem";
+            this.comprobarCalculosToolStripMenuItem.Text = "&Comprobar cálculos";
+            this.comprobarCalculosToolStripMenuItem.Click += new System.EventHandler(this.comprobarCalculosToolStripMenuItem_Click);
             // 
             // MDIform1
             // 
@@ -321,5 +329,6 @@ namespace Tortavel
         public System.Windows.Forms.ToolStripMenuItem mmcaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ayudaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem informacionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem comprobarCalculosToolStripMenuItem;
     }
 }
