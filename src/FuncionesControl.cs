@@ -451,7 +451,7 @@ namespace Tortavel
                 texte = String.Format(cadena);
             }
             else {
-                texte = String.Format("{0:" + format + "}", cadena);
+                texte = String.Format("{0:" + format + "}", valor);
             }
             // - Els valors enters es formaten amb 2 decimals
             if (Math.Truncate(System.Convert.ToSingle(texte)) - System.Convert.ToSingle(texte) == 0 && (System.Convert.ToSingle(Math.Truncate(System.Convert.ToSingle(texte.Length)))) < (texte.Length - sepMilers)) {

@@ -46,7 +46,7 @@ namespace Tortavel
             // rows.
             MeuMall.RowCount = miTabla.numTramos + 1;
             // 32 pixels leaves room for the two header lines.
-            MeuMall.Rows[0].Height = 32; // valor óptimo para salto de línea
+            MeuMall.Rows[0].Height = 36; // valor óptimo para salto de línea
 
             // Layout 1 has width and height columns, giving 7 columns. Layout 2 has a single
             // diameter column, giving 6. With any other value ColumnCount stays as it was and no

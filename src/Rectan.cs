@@ -1,9 +1,10 @@
 /*
  * Altura máxima de los conductos rectangulares (Constantes.H_max, en mm): es la altura del primer
  * tramo, y los demás tramos la heredan de su tramo anterior. Se guarda en Constantes.rectan como
- * ventana hija del MDI; se muestra sola mientras los conductos rectangulares no tienen altura, y
- * Resultats la oculta en cuanto hay resultados. Al aceptar, las dimensiones vuelven a ser las
- * automáticas, el menú de la ventana principal muestra la altura y los resultados se recalculan.
+ * ventana propia de la principal; se muestra sola mientras los conductos rectangulares no tienen
+ * altura, y Resultats la oculta en cuanto hay resultados. Al aceptar, las dimensiones vuelven a ser
+ * las automáticas, el menú de la ventana principal muestra la altura y los resultados se
+ * recalculan y se muestran.
  */
 using System;
 using System.Windows.Forms;
@@ -20,7 +21,8 @@ namespace Tortavel
             InitializeComponent();
             this.resultats = resultats;
             this.mdiform1 = mdiform1;
-            this.MdiParent = mdiform1;
+            // Por encima de la ventana principal y de sus ventanas hijas, hasta que se oculta.
+            this.Owner = mdiform1;
 
             if (Constantes.H_max != 0)
                 tbAltura.Text = FuncionesControl.decimals(Constantes.H_max, 0, 0);
@@ -53,8 +55,12 @@ namespace Tortavel
             mdiform1.definirAlturaMáximaDeLosConductosRectangularesToolStripMenuItem.Text =
                 "Cambiar altura de los conductos rectangulares [" + FuncionesControl.decimals(Constantes.H_max, 0, 1) + " mm]";
             this.Hide();
-            if (Constantes.Resultats_carregat)
+            // Sin material, la ventana de material que Resultats ya ha abierto hará el cálculo.
+            if (Constantes.Resultats_carregat && Constantes.material_actual != "")
+            {
                 resultats.Recalcular();
+                resultats.Activate();
+            }
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)

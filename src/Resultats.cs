@@ -75,6 +75,9 @@ namespace Tortavel
             InitializeComponent();
             this.mdiform1 = mdiform1;
             MdiParent = mdiform1;
+            // Mono activates an MDI child while creating its handle on the first Show, before Load;
+            // created here, hidden, the first Show runs Load and then Activated, as on Windows.
+            CreateHandle();
             this.pbDibujo = pbDibujo;
             Perdues.ColumnCount = 10;
             Camins.ColumnCount = 6;
@@ -472,7 +475,7 @@ namespace Tortavel
                             milb4.Text = funcionesCalculoConductos.Calcular_SuperficieXapa();
                             Perdues.Refresh();
                             Camins.Refresh();
-                            if (Constantes.rectan != null) Constantes.rectan.Visible = false; // Mono activa la ventana hija antes de su Load
+                            Constantes.rectan.Visible = false;
                         }
                     }
                 }

@@ -2,7 +2,7 @@
  * Elección del material de los conductos: pone en Constantes el nombre (material_actual), el
  * espesor de la pared en mm (gruix_material, que se suma a alto y ancho en la superficie de
  * material) y la rugosidad absoluta en mm (rug, la de Colebrook en Friction). Resultats la abre
- * cuando aún no hay material; al aceptar se recalculan los resultados.
+ * cuando aún no hay material; al aceptar se recalculan y se muestran los resultados.
  */
 using System;
 using System.Windows.Forms;
@@ -37,6 +37,15 @@ namespace Tortavel
             }
         }
 
+        /// <summary>
+        /// Mono deja delante la ventana hija que se estaba activando al abrir esta: se pasa delante
+        /// en cuanto termina esa activación.
+        /// </summary>
+        private void escollir_materials_Load(object sender, EventArgs e)
+        {
+            BeginInvoke(new MethodInvoker(Activate));
+        }
+
         private void lbMateriales_SelectedIndexChanged(object sender, EventArgs e)
         {
             tbEspesor.Text = gruix[lbMateriales.SelectedIndex].ToString();
@@ -66,7 +75,10 @@ namespace Tortavel
             Constantes.Hi_ha_canvis = true;
             this.Close();
             if (Constantes.Resultats_carregat)
+            {
                 resultats.Recalcular();
+                resultats.Activate();
+            }
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
