@@ -276,6 +276,21 @@ namespace Tortavel.Tests
         }
 
         [Fact]
+        public void FlowCapFromDatosSizesTheSectionsWithQo()
+        {
+            using (var main = new MDIform1())
+            {
+                Calcular(Red(main), d =>
+                {
+                    Ui.Field<CheckBox>(d, "cbCaudalOptimo").Checked = true;
+                    Ui.Field<TextBox>(d, "tbCaudalMaximo").Text = "500";
+                });
+                Assert.Equal(new[] { "500", "500", "400" }, new[] { 1, 2, 3 }.Select(f => Celda(Perdues, 1, f)));   // Qm 1000 and 600 capped
+                Assert.True(double.Parse(Celda(Perdues, 4, 1)) < 150);                                                // sized for 500 m³/h
+            }
+        }
+
+        [Fact]
         public void TerminalOnTheShorterPathIsThrottled()
         {
             using (var main = new MDIform1())
