@@ -18,8 +18,15 @@ namespace Tortavel
             this.lbCaudal = new System.Windows.Forms.Label();
             this.tbCaudal = new System.Windows.Forms.TextBox();
             this.chkFinal = new System.Windows.Forms.CheckBox();
+            this.gbModelo = new System.Windows.Forms.GroupBox();
+            this.cbFamilia = new System.Windows.Forms.ComboBox();
+            this.cbModelo = new System.Windows.Forms.ComboBox();
+            this.btnSeleccionar = new System.Windows.Forms.Button();
+            this.btnCaracteristicas = new System.Windows.Forms.Button();
+            this.btnCatalogo = new System.Windows.Forms.Button();
             this.btnAceptar = new System.Windows.Forms.Button();
             this.btnCancelar = new System.Windows.Forms.Button();
+            this.gbModelo.SuspendLayout();
             this.SuspendLayout();
             // 
             // lbCaudal
@@ -46,6 +53,73 @@ namespace Tortavel
             this.chkFinal.Name = "chkFinal";
             this.chkFinal.TabIndex = 1;
             this.chkFinal.Text = "Final de tramo (el conducto no sigue)";
+            // 
+            // gbModelo
+            // 
+            this.gbModelo.Controls.Add(this.cbFamilia);
+            this.gbModelo.Controls.Add(this.cbModelo);
+            this.gbModelo.Controls.Add(this.btnSeleccionar);
+            this.gbModelo.Controls.Add(this.btnCaracteristicas);
+            this.gbModelo.Controls.Add(this.btnCatalogo);
+            this.gbModelo.Location = new System.Drawing.Point(12, 66);
+            this.gbModelo.Name = "gbModelo";
+            this.gbModelo.Size = new System.Drawing.Size(300, 122);
+            this.gbModelo.TabIndex = 2;
+            this.gbModelo.TabStop = false;
+            this.gbModelo.Text = "Modelo";
+            // 
+            // cbFamilia
+            // 
+            this.cbFamilia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbFamilia.Items.AddRange(new object[] {
+            "Difusores",
+            "Rejillas",
+            "Bocas",
+            "Compuertas"});
+            this.cbFamilia.Location = new System.Drawing.Point(10, 20);
+            this.cbFamilia.Name = "cbFamilia";
+            this.cbFamilia.Size = new System.Drawing.Size(130, 21);
+            this.cbFamilia.TabIndex = 0;
+            this.cbFamilia.SelectedIndexChanged += new System.EventHandler(this.cbFamilia_SelectedIndexChanged);
+            // 
+            // cbModelo
+            // 
+            this.cbModelo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbModelo.DropDownWidth = 360;
+            this.cbModelo.Location = new System.Drawing.Point(10, 50);
+            this.cbModelo.Name = "cbModelo";
+            this.cbModelo.Size = new System.Drawing.Size(280, 21);
+            this.cbModelo.TabIndex = 1;
+            // 
+            // btnSeleccionar
+            // 
+            this.btnSeleccionar.Location = new System.Drawing.Point(10, 84);
+            this.btnSeleccionar.Name = "btnSeleccionar";
+            this.btnSeleccionar.Size = new System.Drawing.Size(88, 25);
+            this.btnSeleccionar.TabIndex = 2;
+            this.btnSeleccionar.Text = "Seleccionar...";
+            this.btnSeleccionar.UseVisualStyleBackColor = true;
+            this.btnSeleccionar.Click += new System.EventHandler(this.btnSeleccionar_Click);
+            // 
+            // btnCaracteristicas
+            // 
+            this.btnCaracteristicas.Location = new System.Drawing.Point(104, 84);
+            this.btnCaracteristicas.Name = "btnCaracteristicas";
+            this.btnCaracteristicas.Size = new System.Drawing.Size(98, 25);
+            this.btnCaracteristicas.TabIndex = 3;
+            this.btnCaracteristicas.Text = "Características...";
+            this.btnCaracteristicas.UseVisualStyleBackColor = true;
+            this.btnCaracteristicas.Click += new System.EventHandler(this.btnCaracteristicas_Click);
+            // 
+            // btnCatalogo
+            // 
+            this.btnCatalogo.Location = new System.Drawing.Point(208, 84);
+            this.btnCatalogo.Name = "btnCatalogo";
+            this.btnCatalogo.Size = new System.Drawing.Size(82, 25);
+            this.btnCatalogo.TabIndex = 4;
+            this.btnCatalogo.Text = "Catálogo...";
+            this.btnCatalogo.UseVisualStyleBackColor = true;
+            this.btnCatalogo.Click += new System.EventHandler(this.btnCatalogo_Click);
             // 
             // btnAceptar
             // 
@@ -76,6 +150,7 @@ namespace Tortavel
             this.Controls.Add(this.lbCaudal);
             this.Controls.Add(this.tbCaudal);
             this.Controls.Add(this.chkFinal);
+            this.Controls.Add(this.gbModelo);
             this.Controls.Add(this.btnAceptar);
             this.Controls.Add(this.btnCancelar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -85,6 +160,7 @@ namespace Tortavel
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Difusor final de tramo";
+            this.gbModelo.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -92,6 +168,12 @@ namespace Tortavel
         private System.Windows.Forms.Label lbCaudal;
         public System.Windows.Forms.TextBox tbCaudal;
         public System.Windows.Forms.CheckBox chkFinal;
+        private System.Windows.Forms.GroupBox gbModelo;
+        public System.Windows.Forms.ComboBox cbFamilia;
+        public System.Windows.Forms.ComboBox cbModelo;
+        public System.Windows.Forms.Button btnSeleccionar;
+        public System.Windows.Forms.Button btnCaracteristicas;
+        public System.Windows.Forms.Button btnCatalogo;
         public System.Windows.Forms.Button btnAceptar;
         private System.Windows.Forms.Button btnCancelar;
     }

@@ -18,8 +18,8 @@ namespace Tortavel
     public partial class Elementos : Form
     {
         /// <summary>
-        /// Holds the DIFUS_Q instance handed to the constructor; the handlers below work through
-        /// the static ModuloPublico settings, not through this field.
+        /// Holds the DIFUS_Q instance handed to the constructor; the grille, diffuser and nozzle
+        /// handlers pass it on to the Seleccion dialog they open.
         /// </summary>
         DIFUS_Q midifusq;
 
@@ -424,6 +424,10 @@ namespace Tortavel
             ModuloPublico.regul[3] = 0.0;
             ModuloPublico.regul[4] = 116.21956;
             ModuloPublico.regul[5] = -0.9433544;
+            // Con el difusor final de la red de conductos la selección sigue en Seleccion, como en
+            // la compuerta.
+            if (lbRejillas.SelectedIndex >= 0)
+                new Seleccion(midifusq).ShowDialog();
         }
         
         /// <summary>
@@ -760,6 +764,10 @@ namespace Tortavel
             ModuloPublico.regul[3] = 2.5;
             ModuloPublico.regul[4] = 97.7416;
             ModuloPublico.regul[5] = -1.5131;
+            // Con el difusor final de la red de conductos la selección sigue en Seleccion, como en
+            // la compuerta.
+            if (lbDifusor.SelectedIndex >= 0)
+                new Seleccion(midifusq).ShowDialog();
         }
 
         /// <summary>
@@ -1096,6 +1104,10 @@ namespace Tortavel
             ModuloPublico.regul[3] = 4.5;
             ModuloPublico.regul[4] = 108.1749;
             ModuloPublico.regul[5] = -0.927713;
+            // Con el difusor final de la red de conductos la selección sigue en Seleccion, como en
+            // la compuerta.
+            if (lbBoca.SelectedIndex >= 0)
+                new Seleccion(midifusq).ShowDialog();
         }
         /// <summary>
         /// Handles the single damper model. Every grille-style coefficient is reset to zero or a

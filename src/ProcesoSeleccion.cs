@@ -21,10 +21,15 @@ namespace Tortavel
     {
         /// <summary>
         /// Passed to every Seleccion dialog that Seleccionando opens: to the constructor for
-        /// grilles, diffusers and dampers, and to ShowDialog for nozzles. This class only reads it,
-        /// never assigns it, and Caracteristicando does not use it.
+        /// grilles, diffusers and dampers, and to ShowDialog for nozzles. The constructor sets it;
+        /// Caracteristicando does not use it.
         /// </summary>
         private DIFUS_Q difus_q;
+
+        public ProcesoSeleccion(DIFUS_Q difus_q = null)
+        {
+            this.difus_q = difus_q;
+        }
         /// <summary>
         /// Runs the model-loading logic for the family named in tipoDef, then blocks in a modal
         /// Seleccion dialog until the user closes it. The caller must set tipoDef and indDef first.

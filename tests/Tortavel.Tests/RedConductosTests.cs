@@ -299,5 +299,71 @@ namespace Tortavel.Tests
                 Assert.Equal(250, FuncionesGraficos.resumen[1].Qm);
             }
         }
+
+        /// <summary>Answers Seleccion with the airflow and DatosSeleccion with its third size, as a user does.</summary>
+        static void EligiendoEnSeleccion(Action abrir)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var datos = Application.OpenForms.OfType<DatosSeleccion>().FirstOrDefault();
+                var seleccion = Application.OpenForms.OfType<Seleccion>().FirstOrDefault();
+                if (datos != null)
+                    datos.GetType().GetMethod("gridDatos_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(datos, new object[] { null, new DataGridViewCellEventArgs(0, 3) });
+                else if (seleccion != null && seleccion.Visible)
+                {
+                    seleccion.tbCaudal.Text = "300";
+                    Ui.Click(seleccion, "btnAceptar_Click");
+                }
+            };
+            timer.Start();
+            try { abrir(); } finally { timer.Stop(); }
+        }
+
+        [Fact]
+        public void TerminalModelsComeFromTheCatalogueAndFromTheFamilyList()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                Ui.Click(calculo, "btnRecto_Click"); Longitud("4");
+                Ui.Click(calculo, "btnT_Click"); Longitud("3");
+
+                Ui.Click(calculo, "btnFinal_Click");
+                var d = Abierto<DIFUS_Q>();
+                d.tbCaudal.Text = "300";
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var catalogo = Application.OpenForms.OfType<Elementos>().FirstOrDefault();
+                    if (catalogo == null || Application.OpenForms.OfType<Seleccion>().Any()) return;
+                    var lista = Ui.Field<ListBox>(catalogo, "lbDifusor");
+                    lista.SelectedIndex = 2;                                // DC
+                    catalogo.GetType().GetMethod("lbDifusor_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(catalogo, new object[] { lista, new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0) });
+                };
+                timer.Start();
+                ConTramosSiguientes("2", () => EligiendoEnSeleccion(() => d.btnCatalogo.PerformClick()));
+                timer.Stop();
+                Assert.StartsWith("DC", FuncionesGraficos.tablaDifusores[2].modeloDifusor);
+                Assert.True(FuncionesGraficos.tablaDifusores[2].presionDifusor > 0);
+                Assert.Equal(97.7416, FuncionesGraficos.tablaDifusores[2].regADifusor);   // diffuser family regulation
+                Assert.False(Application.OpenForms.OfType<Elementos>().Any());
+                Assert.Equal(3, Red.tramoActual);
+
+                Ui.Click(calculo, "btnRecto_Click"); Longitud("2");
+                Ui.Click(calculo, "btnFinal_Click");
+                d = Abierto<DIFUS_Q>();
+                d.tbCaudal.Text = "300";
+                d.cbFamilia.SelectedIndex = 0;
+                d.cbModelo.SelectedIndex = 0;                                   // DS
+                EligiendoEnSeleccion(() => d.btnSeleccionar.PerformClick());
+                Assert.Equal("DIFUSOR", ModuloPublico.tipoDef);
+                Assert.StartsWith("DS", FuncionesGraficos.tablaDifusores[3].modeloDifusor);
+                Assert.Equal("ultim", Red.ultim_dibuixat);
+                Assert.False(d.Visible);
+            }
+        }
     }
 }
