@@ -1,45 +1,15 @@
 /*
- * Diálogo de la derivación simple a 45°: el lado de la rama (izquierda o derecha del sentido del
- * aire). La dibuja con FuncionesGraficos.dibujarDerivacionSimple, que deja como tramo actual la
- * continuación recta, y después pide la longitud de ese tramo con Longitud_dg, como hacen los
- * botones de la T y de las derivaciones dobles.
+ * Diálogo de la derivación simple a 45°: el de DERIV_dg90 con la rama a 45°.
  */
-using System;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace Tortavel
 {
-    public partial class DERIV_dg45 : Form
+    public class DERIV_dg45 : DERIV_dg90
     {
-        private CalculoConductos calculoConductos;
-        private Graphics miGrafico;
-
-        public DERIV_dg45(CalculoConductos calculoConductos, Graphics miGrafico)
+        public DERIV_dg45(CalculoConductos calculoConductos, Graphics miGrafico) : base(calculoConductos, miGrafico, 45)
         {
-            InitializeComponent();
-            this.calculoConductos = calculoConductos;
-            this.miGrafico = miGrafico;
-        }
-
-        private void btnAceptar_Click(object sender, EventArgs e)
-        {
-            //en el dibujo el eje Y va hacia abajo: la derecha es el ángulo positivo
-            float angulo = 45;
-            if (rbIzquierda.Checked)
-                angulo = -angulo;
-
-            Constantes.Hi_ha_canvis = true;
-            FuncionesGraficos.dibujarDerivacionSimple(angulo, -1, calculoConductos.pbDibujo, miGrafico);
-            this.Close();
-
-            Longitud_dg longitud_dg = new Longitud_dg(calculoConductos.pbDibujo, miGrafico);
-            longitud_dg.Show();
-        }
-
-        private void btnCancelar_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            this.Name = "DERIV_dg45";
         }
     }
 }
