@@ -9,25 +9,9 @@ namespace Tortavel.Tests
     /// <summary>The duct calculation: Datos, the results window, its options and the duct report, on a network drawn with the dialogs.</summary>
     public class CalculoRedTests
     {
-        static T Abierto<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
         static DataGridView Perdues { get { return Constantes.resultats.Perdues; } }
         static DataGridView Camins { get { return Constantes.resultats.Camins; } }
         static string Celda(DataGridView g, int columna, int fila) { return Convert.ToString(g[columna, fila].Value); }
-
-        static void Longitud(string metros)
-        {
-            var d = Abierto<Longitud_dg>();
-            d.tbLongitud.Text = metros;
-            d.btnAceptar.PerformClick();
-        }
-
-        static void Difusor(CalculoConductos calculo, string caudal)
-        {
-            Ui.Click(calculo, "btnFinal_Click");
-            var d = Abierto<DIFUS_Q>();
-            d.tbCaudal.Text = caudal;
-            d.btnAceptar.PerformClick();
-        }
 
         /// <summary>Fan, 10 m, elbow 90° (r/W 1), 5 m, Y 90°: straight 4 m to a 600 m³/h terminal (section 2), branch 3 m to 400 m³/h (section 3).</summary>
         static CalculoConductos Red(MDIform1 main)
@@ -35,7 +19,7 @@ namespace Tortavel.Tests
             FuncionesControl.buscarSeparadorDecmial();
             main.Show();
             main.calculoDeConductosToolStripMenuItem.PerformClick();
-            var calculo = Abierto<CalculoConductos>();
+            var calculo = Ui.Abierto<CalculoConductos>();
             var timer = new Timer { Interval = 50 };    // buscarTramo asks the branch's length modally
             timer.Tick += (s, e) =>
             {
@@ -43,13 +27,13 @@ namespace Tortavel.Tests
                 if (d != null) { d.tbLongitud.Text = "3"; d.btnAceptar.PerformClick(); }
             };
             timer.Start();
-            Ui.Click(calculo, "btnRecto_Click"); Longitud("10");
+            Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("10");
             Ui.Click(calculo, "btnCodo_Click");
-            var codo = Abierto<COLZE_dg>(); codo.rb90Derecha.Checked = true; codo.btnAceptar.PerformClick();
-            Ui.Click(calculo, "btnRecto_Click"); Longitud("5");
-            Ui.Click(calculo, "btnY90_Click"); Abierto<DERIV_dg90>().btnAceptar.PerformClick(); Longitud("4");
-            Difusor(calculo, "600");
-            Difusor(calculo, "400");
+            var codo = Ui.Abierto<COLZE_dg>(); codo.rb90Derecha.Checked = true; codo.btnAceptar.PerformClick();
+            Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("5");
+            Ui.Click(calculo, "btnY90_Click"); Ui.Abierto<DERIV_dg90>().btnAceptar.PerformClick(); Ui.Longitud("4");
+            Ui.Difusor(calculo, "600");
+            Ui.Difusor(calculo, "400");
             timer.Stop();
             return calculo;
         }
@@ -58,12 +42,12 @@ namespace Tortavel.Tests
         static void Calcular(CalculoConductos calculo, Action<Datos> opciones = null)
         {
             Ui.Click(calculo, "btnCalcular_Click");
-            var datos = Abierto<Datos>();
+            var datos = Ui.Abierto<Datos>();
             Ui.Field<TextBox>(datos, "tbVelocidad").Text = "5";
             if (opciones != null) opciones(datos);
             Ui.Click(datos, "btnAceptar_Click");
             if (Constantes.material_actual == "")
-                Ui.Click(Abierto<escollir_materials>(), "btnAceptar_Click");     // galvanised steel, 0.09 mm
+                Ui.Click(Ui.Abierto<escollir_materials>(), "btnAceptar_Click");     // galvanised steel, 0.09 mm
             if (Constantes.H_max == 0 && Constantes.Conductes == 1)
             {
                 Ui.Field<TextBox>(Constantes.rectan, "tbAltura").Text = "300";
@@ -122,7 +106,7 @@ namespace Tortavel.Tests
 
                 main.redDeConductosToolStripMenuItem.PerformClick();
                 Ui.Click(calculo, "btnCalcular_Click");
-                var datos = Abierto<Datos>();
+                var datos = Ui.Abierto<Datos>();
                 Ui.Field<RadioButton>(datos, "rbPerdidaConstante").Checked = true;
                 Ui.Click(datos, "btnAceptar_Click");
                 Assert.Equal("219.62", Celda(Perdues, 4, 2));
@@ -212,7 +196,7 @@ namespace Tortavel.Tests
                 string linealAcero = Celda(Perdues, 6, 1);
 
                 main.materialDeLosConductosToolStripMenuItem.PerformClick();
-                var materiales = Abierto<escollir_materials>();
+                var materiales = Ui.Abierto<escollir_materials>();
                 Ui.Field<ListBox>(materiales, "lbMateriales").SelectedItem = "PVC";
                 Ui.Click(materiales, "btnAceptar_Click");
                 Assert.Equal(0.01, Constantes.rug);
@@ -229,7 +213,7 @@ namespace Tortavel.Tests
                 Calcular(Red(main));
                 if (File.Exists(Constantes.PathFilePrint)) File.Delete(Constantes.PathFilePrint);
                 main.imprimirToolStripMenuItem.PerformClick();
-                Ui.Run(() => Ui.Click(Abierto<ImprimeConducto>(), "btnImprimir_Click"));     // Mono can't open the viewer afterwards
+                Ui.Run(() => Ui.Click(Ui.Abierto<ImprimeConducto>(), "btnImprimir_Click"));     // Mono can't open the viewer afterwards
                 string texto = Ui.PdfText(Constantes.PathFilePrint);
                 Assert.Contains("RED DE CONDUCTOS", texto);
                 Assert.Contains("TABLA DE DIMENSIONES", texto);
@@ -251,7 +235,7 @@ namespace Tortavel.Tests
                 Assert.True(FuncionesCalculoConductos.Perdues_aux[2].c0 != 0);     // straight outlet
                 main.redDeConductosToolStripMenuItem.PerformClick();
                 Ui.Click(calculo, "btnCalcular_Click");
-                var datos = Abierto<Datos>();
+                var datos = Ui.Abierto<Datos>();
                 Ui.Field<CheckBox>(datos, "cbAccesorios").Checked = false;
                 Ui.Click(datos, "btnAceptar_Click");
                 Assert.Equal(1, Constantes.CoefSingAUtilitzar);

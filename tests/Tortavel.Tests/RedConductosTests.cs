@@ -12,27 +12,11 @@ namespace Tortavel.Tests
     {
         static FuncionesGraficos.tablaDeTramos Red { get { return FuncionesGraficos.miTabla; } }
 
-        static T Abierto<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
-
-        static void Longitud(string metros)
-        {
-            var d = Abierto<Longitud_dg>();
-            d.tbLongitud.Text = metros;
-            d.btnAceptar.PerformClick();
-        }
-
-        static void Difusor(CalculoConductos calculo, string caudal)
-        {
-            Ui.Click(calculo, "btnFinal_Click");
-            var d = Abierto<DIFUS_Q>();
-            d.tbCaudal.Text = caudal;
-            d.btnAceptar.PerformClick();
-        }
 
         static void Deriv<T>(CalculoConductos calculo, string boton, bool derecha) where T : Form
         {
             Ui.Click(calculo, boton);
-            var d = Abierto<T>();
+            var d = Ui.Abierto<T>();
             Ui.Field<RadioButton>(d, derecha ? "rbDerecha" : "rbIzquierda").Checked = true;
             Ui.Field<Button>(d, "btnAceptar").PerformClick();
         }
@@ -55,7 +39,7 @@ namespace Tortavel.Tests
             FuncionesControl.buscarSeparadorDecmial();
             main.Show();
             main.calculoDeConductosToolStripMenuItem.PerformClick();
-            return Abierto<CalculoConductos>();
+            return Ui.Abierto<CalculoConductos>();
         }
 
         /// <summary>Fan, one duct, a T whose two branches end in diffusers of 300 and 200 m³/h.</summary>
@@ -63,10 +47,10 @@ namespace Tortavel.Tests
         {
             ConTramosSiguientes("2", () =>
             {
-                Ui.Click(calculo, "btnRecto_Click"); Longitud("4");
-                Ui.Click(calculo, "btnT_Click"); Longitud("3");
-                Difusor(calculo, "300");
-                Difusor(calculo, "200");
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("4");
+                Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
+                Ui.Difusor(calculo, "300");
+                Ui.Difusor(calculo, "200");
             });
         }
 
@@ -78,24 +62,24 @@ namespace Tortavel.Tests
                 var calculo = Abrir(main);
                 ConTramosSiguientes("2", () =>
                 {
-                    Ui.Click(calculo, "btnRecto_Click"); Longitud("4");
+                    Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("4");
                     Ui.Click(calculo, "btnCodo_Click");
-                    var codo = Abierto<COLZE_dg>(); codo.rb90Derecha.Checked = true; codo.btnAceptar.PerformClick();
+                    var codo = Ui.Abierto<COLZE_dg>(); codo.rb90Derecha.Checked = true; codo.btnAceptar.PerformClick();
                     Assert.Equal(90, Red.tramo[1].elm[2].angle_rel);
-                    Ui.Click(calculo, "btnRecto_Click"); Longitud("3");
-                    Ui.Click(calculo, "btnT_Click"); Longitud("3");
-                    Deriv<DERIV_dg90>(calculo, "btnY90_Click", false); Longitud("2");
-                    Difusor(calculo, "300");                       // straight end; the 90° branch gets 2 m
-                    Deriv<DERIV_dg45>(calculo, "btnY_Click", true); Longitud("2");
-                    Difusor(calculo, "200");
-                    Difusor(calculo, "150");                       // 45° branch; then the T's second branch
-                    Ui.Click(calculo, "btnTrecto_Click"); Longitud("2");
-                    Difusor(calculo, "100");
-                    Difusor(calculo, "100");
-                    Ui.Click(calculo, "btn2YRecto_Click"); Longitud("1");
-                    Difusor(calculo, "80");
-                    Difusor(calculo, "80");
-                    Difusor(calculo, "80");
+                    Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("3");
+                    Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
+                    Deriv<DERIV_dg90>(calculo, "btnY90_Click", false); Ui.Longitud("2");
+                    Ui.Difusor(calculo, "300");                       // straight end; the 90° branch gets 2 m
+                    Deriv<DERIV_dg45>(calculo, "btnY_Click", true); Ui.Longitud("2");
+                    Ui.Difusor(calculo, "200");
+                    Ui.Difusor(calculo, "150");                       // 45° branch; then the T's second branch
+                    Ui.Click(calculo, "btnTrecto_Click"); Ui.Longitud("2");
+                    Ui.Difusor(calculo, "100");
+                    Ui.Difusor(calculo, "100");
+                    Ui.Click(calculo, "btn2YRecto_Click"); Ui.Longitud("1");
+                    Ui.Difusor(calculo, "80");
+                    Ui.Difusor(calculo, "80");
+                    Ui.Difusor(calculo, "80");
                 });
                 Assert.Equal("ultim", Red.ultim_dibuixat);
                 Assert.Equal(13, Red.numTramos);
@@ -125,7 +109,7 @@ namespace Tortavel.Tests
                 Assert.Equal(200, Red.tramo[1].X);
                 Assert.Equal(150, Red.tramo[1].Y);
 
-                Ui.Click(calculo, "btnRecto_Click"); Longitud("2");
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("2");
                 Assert.Equal("tub", Red.ultim_dibuixat);
                 Ui.Click(calculo, "btnMas_Click");
                 Ui.Click(calculo, "btnAutoescalado_Click");
@@ -145,7 +129,7 @@ namespace Tortavel.Tests
                 var calculo = Abrir(main);
                 RedEnT(calculo);
                 Ui.Click(calculo, "btnModificarCaudales_Click");
-                var caudales = Abierto<CambiarCaudales>();
+                var caudales = Ui.Abierto<CambiarCaudales>();
                 Assert.Equal("300", caudales.dgvCaudales[1, 1].Value);
                 caudales.dgvCaudales[1, 1].Value = "450";
                 caudales.dgvCaudales[3, 2].Value = "NO DEF";
@@ -166,7 +150,7 @@ namespace Tortavel.Tests
                 var calculo = Abrir(main);
                 RedEnT(calculo);
                 Ui.Click(calculo, "btnModificarRed_Click");
-                var red = Abierto<CambiarRed>();
+                var red = Ui.Abierto<CambiarRed>();
                 Assert.Equal(3, red.cbTramo.Items.Count);
                 red.cbTramo.SelectedItem = 3;
                 red.btnAceptar.PerformClick();
@@ -174,12 +158,12 @@ namespace Tortavel.Tests
                 Assert.Equal(3, Red.tramoActual);
                 Assert.Equal(300, Red.Q_total);
                 Assert.True(calculo.timer1.Enabled);
-                ConTramosSiguientes("2", () => { Ui.Click(calculo, "btnRecto_Click"); Longitud("1"); Difusor(calculo, "250"); });
+                ConTramosSiguientes("2", () => { Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("1"); Ui.Difusor(calculo, "250"); });
                 Assert.Equal("ultim", Red.ultim_dibuixat);
                 Assert.Equal(550, Red.Q_total);
 
                 Ui.Click(calculo, "btnModificarRed_Click");
-                red = Abierto<CambiarRed>();
+                red = Ui.Abierto<CambiarRed>();
                 red.cbTramo.SelectedItem = 2;
                 red.rbEliminar.Checked = true;
                 red.btnAceptar.PerformClick();
@@ -243,7 +227,7 @@ namespace Tortavel.Tests
             using (var main = new MDIform1())
             {
                 var calculo = Abrir(main);
-                Ui.Click(calculo, "btnRecto_Click"); Longitud("2");
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("2");
                 var avisos = Ui.Run(() => main.nuevoToolStripMenuItem.PerformClick());
                 Assert.Contains("cambios sin guardar", avisos.Single());
                 Assert.Equal("tub", Red.ultim_dibuixat);        // the box closed without Yes: nothing lost
@@ -286,9 +270,9 @@ namespace Tortavel.Tests
             using (var main = new MDIform1())
             {
                 var calculo = Abrir(main);
-                Ui.Click(calculo, "btnRecto_Click"); Longitud("3");
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("3");
                 Ui.Click(calculo, "btnFinal_Click");
-                var d = Abierto<DIFUS_Q>();
+                var d = Ui.Abierto<DIFUS_Q>();
                 d.tbCaudal.Text = "250";
                 d.ElementoSeleccionado("DC-300", 12.4);
                 Assert.Equal("ultim", Red.ultim_dibuixat);
@@ -327,11 +311,11 @@ namespace Tortavel.Tests
             using (var main = new MDIform1())
             {
                 var calculo = Abrir(main);
-                Ui.Click(calculo, "btnRecto_Click"); Longitud("4");
-                Ui.Click(calculo, "btnT_Click"); Longitud("3");
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("4");
+                Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
 
                 Ui.Click(calculo, "btnFinal_Click");
-                var d = Abierto<DIFUS_Q>();
+                var d = Ui.Abierto<DIFUS_Q>();
                 d.tbCaudal.Text = "300";
                 var timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
@@ -352,9 +336,9 @@ namespace Tortavel.Tests
                 Assert.False(Application.OpenForms.OfType<Elementos>().Any());
                 Assert.Equal(3, Red.tramoActual);
 
-                Ui.Click(calculo, "btnRecto_Click"); Longitud("2");
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("2");
                 Ui.Click(calculo, "btnFinal_Click");
-                d = Abierto<DIFUS_Q>();
+                d = Ui.Abierto<DIFUS_Q>();
                 d.tbCaudal.Text = "300";
                 d.cbFamilia.SelectedIndex = 0;
                 d.cbModelo.SelectedIndex = 0;                                   // DS

@@ -40,6 +40,26 @@ namespace Tortavel.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
         }
 
+        /// <summary>The last open form of type T (the dialog a button has just opened).</summary>
+        public static T Abierto<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
+
+        /// <summary>Answers the length dialog of the duct drawing.</summary>
+        public static void Longitud(string metros)
+        {
+            var d = Abierto<Longitud_dg>();
+            d.tbLongitud.Text = metros;
+            d.btnAceptar.PerformClick();
+        }
+
+        /// <summary>Ends the current branch of the duct drawing with a terminal of that airflow and no model.</summary>
+        public static void Difusor(CalculoConductos calculo, string caudal)
+        {
+            Click(calculo, "btnFinal_Click");
+            var d = Abierto<DIFUS_Q>();
+            d.tbCaudal.Text = caudal;
+            d.btnAceptar.PerformClick();
+        }
+
         public static string PdfText(string path)
         {
             var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + path + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
