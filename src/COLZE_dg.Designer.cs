@@ -88,7 +88,7 @@ namespace Tortavel
             this.tbRadio.Size = new System.Drawing.Size(60, 20);
             this.tbRadio.TabIndex = 1;
             this.tbRadio.Text = "1";
-            this.tbRadio.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbRadio_KeyPress);
+            this.tbRadio.KeyPress += new System.Windows.Forms.KeyPressEventHandler(FuncionesControl.FiltroNumero_KeyPress);
             // 
             // btnAceptar
             // 

@@ -22,13 +22,6 @@ namespace Tortavel
             this.miGrafico = miGrafico;
         }
 
-        private void tbRadio_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = (char)FuncionesControl.VTecla(tbRadio.Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
-        }
-
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             if (!FuncionesControl.valid(tbRadio.Text) || double.Parse(tbRadio.Text) <= 0)

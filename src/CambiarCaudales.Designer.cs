@@ -50,7 +50,7 @@ namespace Tortavel
             this.tbCaudalTotal.Name = "tbCaudalTotal";
             this.tbCaudalTotal.Size = new System.Drawing.Size(80, 20);
             this.tbCaudalTotal.TabIndex = 1;
-            this.tbCaudalTotal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbCaudalTotal_KeyPress);
+            this.tbCaudalTotal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(FuncionesControl.FiltroNumero_KeyPress);
             // 
             // btnAceptar
             // 

@@ -50,9 +50,7 @@ namespace Tortavel
         {
             if (dgvCaudales.CurrentCell.ColumnIndex == 3)
                 return;
-            e.KeyChar = (char)FuncionesControl.VTecla(((Control)sender).Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
+            FuncionesControl.FiltroNumero_KeyPress(sender, e);
         }
 
         private void dgvCaudales_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -72,13 +70,6 @@ namespace Tortavel
             for (int i = 1; i <= dgvCaudales.RowCount - 1; i++)
                 suma = suma + Convert.ToDouble(dgvCaudales[1, i].Value);
             return suma;
-        }
-
-        private void tbCaudalTotal_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = (char)FuncionesControl.VTecla(tbCaudalTotal.Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
         }
 
         private void btnAceptar_Click(object sender, EventArgs e)

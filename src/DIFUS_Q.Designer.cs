@@ -42,7 +42,7 @@ namespace Tortavel
             this.tbCaudal.Name = "tbCaudal";
             this.tbCaudal.Size = new System.Drawing.Size(80, 20);
             this.tbCaudal.TabIndex = 0;
-            this.tbCaudal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbCaudal_KeyPress);
+            this.tbCaudal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(FuncionesControl.FiltroNumero_KeyPress);
             // 
             // chkFinal
             // 

@@ -52,13 +52,6 @@ namespace Tortavel
             cbModelo.SelectedIndex = 0;
         }
 
-        private void tbCaudal_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = (char)FuncionesControl.VTecla(tbCaudal.Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
-        }
-
         /// <summary>
         /// El caudal del difusor en m³/h; avisa y devuelve false si no es un número positivo.
         /// </summary>

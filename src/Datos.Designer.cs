@@ -44,7 +44,7 @@ namespace Tortavel
             this.tbVelocidad.Name = "tbVelocidad";
             this.tbVelocidad.Size = new System.Drawing.Size(80, 20);
             this.tbVelocidad.TabIndex = 0;
-            this.tbVelocidad.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbNumero_KeyPress);
+            this.tbVelocidad.KeyPress += new System.Windows.Forms.KeyPressEventHandler(FuncionesControl.FiltroNumero_KeyPress);
             // 
             // gbMetodo
             // 
@@ -122,7 +122,7 @@ namespace Tortavel
             this.tbCaudalMaximo.Name = "tbCaudalMaximo";
             this.tbCaudalMaximo.Size = new System.Drawing.Size(80, 20);
             this.tbCaudalMaximo.TabIndex = 5;
-            this.tbCaudalMaximo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbNumero_KeyPress);
+            this.tbCaudalMaximo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(FuncionesControl.FiltroNumero_KeyPress);
             // 
             // btnAceptar
             // 

@@ -31,16 +31,6 @@ namespace Tortavel
             tbCaudalMaximo.Text = Constantes.Q_optim.ToString();
         }
 
-        /// <summary>
-        /// Filtro de teclas de FuncionesControl: cifras y separador decimal, sin signo negativo.
-        /// </summary>
-        private void tbNumero_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = (char)FuncionesControl.VTecla(((TextBox)sender).Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
-        }
-
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             if (!FuncionesControl.valid(tbVelocidad.Text) || double.Parse(tbVelocidad.Text) <= 0)

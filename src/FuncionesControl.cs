@@ -44,6 +44,17 @@ namespace Tortavel
         }
 
         /// <summary>
+        /// Filtre de tecles dels TextBox numerics dels dialegs: xifres i separador decimal, sense
+        /// signe negatiu (VTecla amb filtre 2); una tecla refusada no s'escriu.
+        /// </summary>
+        public static void FiltroNumero_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.KeyChar = (char)VTecla(((Control)sender).Text, e.KeyChar, 2);
+            if (e.KeyChar == 0)
+                e.Handled = true;
+        }
+
+        /// <summary>
         /// Retorna l'enter relatiu a la tecla pitjada, o 0 si el caracter no s'ha de mostrar.
         /// </summary>
         public static int VTecla(string cadena, int codi_tecla, int filtre)

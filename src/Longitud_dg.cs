@@ -22,16 +22,6 @@ namespace Tortavel
             this.miGrafico = miGrafico;
         }
 
-        /// <summary>
-        /// Filtro de teclas de FuncionesControl: cifras y separador decimal, sin signo negativo.
-        /// </summary>
-        private void tbLongitud_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = (char)FuncionesControl.VTecla(tbLongitud.Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
-        }
-
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             if (!FuncionesControl.valid(tbLongitud.Text) || double.Parse(tbLongitud.Text) <= 0)

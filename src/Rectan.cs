@@ -31,16 +31,6 @@ namespace Tortavel
                 this.Show();
         }
 
-        /// <summary>
-        /// Filtro de teclas de FuncionesControl: cifras y separador decimal, sin signo negativo.
-        /// </summary>
-        private void tbAltura_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = (char)FuncionesControl.VTecla(tbAltura.Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
-        }
-
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             if (!FuncionesControl.valid(tbAltura.Text) || double.Parse(tbAltura.Text) <= 0)

@@ -52,16 +52,6 @@ namespace Tortavel
             tbRugosidad.Text = rugositat[lbMateriales.SelectedIndex].ToString();
         }
 
-        /// <summary>
-        /// Filtro de teclas de FuncionesControl: cifras y separador decimal, sin signo negativo.
-        /// </summary>
-        private void tbNumero_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = (char)FuncionesControl.VTecla(((TextBox)sender).Text, e.KeyChar, 2);
-            if (e.KeyChar == 0)
-                e.Handled = true;
-        }
-
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             if (!FuncionesControl.valid(tbEspesor.Text) || !FuncionesControl.valid(tbRugosidad.Text) || double.Parse(tbRugosidad.Text) <= 0)

@@ -249,7 +249,7 @@ namespace Tortavel.Tests
                 foreach (char c in "4a.b5.x")
                 {
                     var e = new KeyPressEventArgs(c);
-                    longitud.GetType().GetMethod("tbLongitud_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(longitud, new object[] { null, e });
+                    FuncionesControl.FiltroNumero_KeyPress(longitud.tbLongitud, e);
                     if (!e.Handled) longitud.tbLongitud.Text += e.KeyChar;
                 }
                 Assert.Matches("^4[.,]5$", longitud.tbLongitud.Text);
