@@ -649,7 +649,7 @@ namespace Tortavel
         {
             //inicitzar variables
             Constantes.Hi_ha_canvis = false; //inicio amb 0        
-            Constantes.Resultats_carregat = false;
+            Constantes.Resultats_carregat = Constantes.resultats.Created; //la ventana de resultados sigue cargada
             Constantes.Xarxa_carregat = false; 
             Constantes.Perdua_dif_actual = 0;
             Constantes.Proj = "";

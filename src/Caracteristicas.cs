@@ -24,6 +24,8 @@ namespace Tortavel
         public Caracteristicas()
         {
             InitializeComponent();
+            if (ModuloPublico.NewElemento == null && ModuloPublico.OldElemento == null)
+                ModuloPublico.SetElementoPorCodigo();
             lbProducto.Text = ModuloPublico.ProxyElemento.NombreCompletoLargo;
             rejillaAntigua = ModuloPublico.rejordif == 0 || ModuloPublico.rejordif == 3 || ModuloPublico.queelem == 101 || ModuloPublico.queelem == 102 || ModuloPublico.queelem == 103;
 

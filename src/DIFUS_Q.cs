@@ -118,6 +118,8 @@ namespace Tortavel
         {
             ModuloPublico.tipoDef = familias[cbFamilia.SelectedIndex];
             ModuloPublico.indDef = cbModelo.SelectedIndex;
+            // Sin elemento, Caracteristicas toma el del código que carga ProcesoSeleccion.
+            ModuloPublico.SetElemento((Models.OldAElemento)null);
             new ProcesoSeleccion(this).Caracteristicando();
         }
 

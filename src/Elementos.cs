@@ -1165,7 +1165,7 @@ namespace Tortavel
 
             // A new Seleccion is created on each double-click, and ShowDialog blocks this handler
             // until that window closes.
-            Seleccion secom = new Seleccion();
+            Seleccion secom = new Seleccion(midifusq);
             secom.ShowDialog();
 
 

@@ -201,11 +201,7 @@ namespace Tortavel
             Constantes.Unitats = unitats;
             Constantes.ConvertirAUnitatActual = factor;
             Constantes.Hi_ha_canvis = true;
-            if (Constantes.Resultats_carregat)
-            {
-                new FuncionesCalculoConductos().Canviar_unitats(unitats, Constantes.resultats.Perdues, Constantes.resultats.Camins, Constantes.VeurePerduaCarregaDifussors);
-                recalcularResultados();
-            }
+            recalcularResultados();
         }
 
         private void resultadosToolStripMenuItem_Click(object sender, EventArgs e)

@@ -224,6 +224,23 @@ namespace Tortavel {
             NewElemento = null;
             OldElemento = elemento;
         }
+        /// <summary>
+        /// Elementos y ProcesoSeleccion cargan un modelo antiguo por su familia (rejordif) y su
+        /// código (queelem); el elemento de ese código en su familia es el que leen Seleccion,
+        /// DatosSeleccion y DatosCaracteristicas. Se busca sin Preparar, que volvería a escribir
+        /// los datos ya cargados. Los códigos se repiten entre familias (0 es MH, DHA-M y BIC).
+        /// </summary>
+        public static void SetElementoPorCodigo() {
+            VL = false;
+            Models.OldAElemento.Ele = null;
+            switch (rejordif) {
+                case 0: Models.OldRejilla.GetRejilla(queelem); break;
+                case 1: Models.OldDifusor.GetDifusor(queelem); break;
+                case 2: Models.OldBoca.GetBoca(queelem); break;
+                default: Models.OldCompuerta.GetCompuerta(queelem); break;
+            }
+            SetElemento(Models.OldAElemento.Ele);
+        }
 
         /// <summary>
         /// Switches the grille calculations to NewElemento and qporvel to its override-aware area;

@@ -20,8 +20,7 @@ namespace Tortavel
     public class ProcesoSeleccion //Clase creada para encapsular la funcionalidad de seleccionar un difusor/rejilla/compuerta/boca
     {
         /// <summary>
-        /// Passed to every Seleccion dialog that Seleccionando opens: to the constructor for
-        /// grilles, diffusers and dampers, and to ShowDialog for nozzles. The constructor sets it;
+        /// Passed to the constructor of every Seleccion dialog that Seleccionando opens. The constructor sets it;
         /// Caracteristicando does not use it.
         /// </summary>
         private DIFUS_Q difus_q;
@@ -1424,10 +1423,9 @@ namespace Tortavel
                     ModuloPublico.regul[3] = 4.5;
                     ModuloPublico.regul[4] = 108.1749;
                     ModuloPublico.regul[5] = -0.927713;
-                    // This Seleccion is built without arguments, and difus_q goes to ShowDialog
-                    // instead; in the other three families it goes to the constructor.
-                    Seleccion SeleccionForm4 = new Seleccion();
-                    SeleccionForm4.ShowDialog(difus_q);
+                    // difus_q goes to the constructor, as in the other three families.
+                    Seleccion SeleccionForm4 = new Seleccion(difus_q);
+                    SeleccionForm4.ShowDialog();
                     break;
 
             

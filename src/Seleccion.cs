@@ -95,6 +95,10 @@ namespace Tortavel
         {
             InitializeComponent();
             Difus_q = difus_q;
+            // El difusor final de un tramo llega aquí por Elementos o ProcesoSeleccion, que cargan
+            // el modelo por su código.
+            if (difus_q != null)
+                ModuloPublico.SetElementoPorCodigo();
             // In VL mode the labels, images and angle buttons all come from NewElemento, and the
             // ceiling-effect group is hidden, so rbSi and rbNO keep their designer state.
             if (ModuloPublico.VL)

@@ -272,9 +272,9 @@ namespace Tortavel.Models
         /// </summary>
         private Calculo GetCalculo(Grados grados, TipoCalculo tipoCalculo)
         {
-            // Secondary reach is redirected to the reach slot, index 2, since index 4 would fall
-            // outside the four-entry angle arrays.
-            if (tipoCalculo == TipoCalculo.AlcanceSecundario) tipoCalculo = TipoCalculo.Alcance;
+            // For an angle, secondary reach is redirected to the reach slot, index 2, since index 4
+            // would fall outside the four-entry angle arrays; without one it has its own delegate.
+            if (tipoCalculo == TipoCalculo.AlcanceSecundario && (grados == Grados._22 || grados == Grados._45 || grados == Grados._67)) tipoCalculo = TipoCalculo.Alcance;
             switch (grados)
             {
                 case Grados._22:

@@ -170,7 +170,13 @@ namespace Tortavel.Tests
             using (var main = new MDIform1())
             {
                 Calcular(Red(main));
+                Func<string> colores = () => string.Join("|", new[] { Perdues, Camins }.SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                    .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.Style.BackColor.Name));
+                string enPa = colores();
+                int columnas = Perdues.ColumnCount;
                 main.mmcaToolStripMenuItem.PerformClick();
+                Assert.Equal(enPa, colores());
+                Assert.Equal(columnas, Perdues.ColumnCount);
                 Assert.Equal("Pérdida lineal\r\n(mm.c.a./m)", Celda(Perdues, 6, 0));
                 Assert.Equal("0.115", Celda(Perdues, 6, 1));                     // 1.131 Pa/m / 9.80665
                 Assert.Equal("2.49", Celda(Camins, 1, 1));                       // 24.39 Pa

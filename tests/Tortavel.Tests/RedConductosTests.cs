@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -218,6 +219,10 @@ namespace Tortavel.Tests
                 for (int x = 0; x < abierto.Width; x += 7)
                     for (int y = 0; y < abierto.Height; y += 7)
                         Assert.Equal(dibujo.GetPixel(x, y), abierto.GetPixel(x, y));
+
+                main.mmcaToolStripMenuItem.PerformClick();                      // the open results window follows the options
+                Assert.Equal("Presión total\r\n(mm.c.a.)", Convert.ToString(Constantes.resultats.Camins[5, 0].Value));
+                main.paToolStripMenuItem.PerformClick();
             }
         }
 
@@ -284,25 +289,46 @@ namespace Tortavel.Tests
             }
         }
 
-        /// <summary>Answers Seleccion with the airflow and DatosSeleccion with its third size, as a user does.</summary>
-        static void EligiendoEnSeleccion(Action abrir)
+        /// <summary>
+        /// Runs abrir while a user answers each new dialog once, as soon as the program waits on it: the catalogue with DC,
+        /// Seleccion with 300 m³/h, DatosSeleccion with its third size, a branch's length with 2 m. Returns the sizing dialogs' titles.
+        /// </summary>
+        static List<string> Eligiendo(Action abrir)
         {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            var titulos = new List<string>();
+            var vistos = new HashSet<Form>();
+            EventHandler responder = (s, e) =>
             {
-                var datos = Application.OpenForms.OfType<DatosSeleccion>().FirstOrDefault();
-                var seleccion = Application.OpenForms.OfType<Seleccion>().FirstOrDefault();
-                if (datos != null)
-                    datos.GetType().GetMethod("gridDatos_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(datos, new object[] { null, new DataGridViewCellEventArgs(0, 3) });
-                else if (seleccion != null && seleccion.Visible)
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (f == null || !f.Visible || !vistos.Add(f)) return;
+                if (f is Elementos catalogo)
                 {
+                    var lista = Ui.Field<ListBox>(catalogo, "lbDifusor");
+                    lista.SelectedIndex = 2;                                    // DC
+                    Manejador(catalogo, "lbDifusor_MouseDoubleClick", lista, new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0));
+                }
+                else if (f is Seleccion seleccion)
+                {
+                    titulos.Add(Ui.Field<Label>(seleccion, "label1").Text);
                     seleccion.tbCaudal.Text = "300";
                     Ui.Click(seleccion, "btnAceptar_Click");
                 }
+                else if (f is DatosSeleccion datos)
+                    Manejador(datos, "gridDatos_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 3));
+                else if (f is Longitud_dg longitud)
+                {
+                    longitud.tbLongitud.Text = "2";
+                    longitud.btnAceptar.PerformClick();
+                }
             };
-            timer.Start();
-            try { abrir(); } finally { timer.Stop(); }
+            Application.Idle += responder;
+            try { abrir(); } finally { Application.Idle -= responder; }
+            return titulos;
+        }
+
+        static void Manejador(Form f, string nombre, object sender, EventArgs e)
+        {
+            f.GetType().GetMethod(nombre, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new[] { sender, e });
         }
 
         [Fact]
@@ -310,6 +336,7 @@ namespace Tortavel.Tests
         {
             using (var main = new MDIform1())
             {
+                Tortavel.Menus.MenuController.ModelClick(new ToolStripMenuItem("RLC-LM"), EventArgs.Empty);    // a new model left by the side menu
                 var calculo = Abrir(main);
                 Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("4");
                 Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
@@ -317,19 +344,9 @@ namespace Tortavel.Tests
                 Ui.Click(calculo, "btnFinal_Click");
                 var d = Ui.Abierto<DIFUS_Q>();
                 d.tbCaudal.Text = "300";
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    var catalogo = Application.OpenForms.OfType<Elementos>().FirstOrDefault();
-                    if (catalogo == null || Application.OpenForms.OfType<Seleccion>().Any()) return;
-                    var lista = Ui.Field<ListBox>(catalogo, "lbDifusor");
-                    lista.SelectedIndex = 2;                                // DC
-                    catalogo.GetType().GetMethod("lbDifusor_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(catalogo, new object[] { lista, new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0) });
-                };
-                timer.Start();
-                ConTramosSiguientes("2", () => EligiendoEnSeleccion(() => d.btnCatalogo.PerformClick()));
-                timer.Stop();
+                var titulos = Eligiendo(() => d.btnCatalogo.PerformClick());
+                Assert.EndsWith("Mod. DC", titulos.Single());
+                Assert.False(ModuloPublico.VL);
                 Assert.StartsWith("DC", FuncionesGraficos.tablaDifusores[2].modeloDifusor);
                 Assert.True(FuncionesGraficos.tablaDifusores[2].presionDifusor > 0);
                 Assert.Equal(97.7416, FuncionesGraficos.tablaDifusores[2].regADifusor);   // diffuser family regulation
@@ -340,11 +357,11 @@ namespace Tortavel.Tests
                 Ui.Click(calculo, "btnFinal_Click");
                 d = Ui.Abierto<DIFUS_Q>();
                 d.tbCaudal.Text = "300";
-                d.cbFamilia.SelectedIndex = 0;
-                d.cbModelo.SelectedIndex = 0;                                   // DS
-                EligiendoEnSeleccion(() => d.btnSeleccionar.PerformClick());
-                Assert.Equal("DIFUSOR", ModuloPublico.tipoDef);
-                Assert.StartsWith("DS", FuncionesGraficos.tablaDifusores[3].modeloDifusor);
+                d.cbFamilia.SelectedIndex = 2;
+                d.cbModelo.SelectedIndex = 0;                                   // BIC
+                Eligiendo(() => d.btnSeleccionar.PerformClick());
+                Assert.Equal("BOCAS", ModuloPublico.tipoDef);
+                Assert.StartsWith("BIC", FuncionesGraficos.tablaDifusores[3].modeloDifusor);
                 Assert.Equal("ultim", Red.ultim_dibuixat);
                 Assert.False(d.Visible);
             }

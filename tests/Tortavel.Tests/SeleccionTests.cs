@@ -136,6 +136,15 @@ namespace Tortavel.Tests
         }
 
         [Fact]
+        public void NewModelDiffuserListsItsThrowsAt05And02()
+        {
+            Aceptar(Abrir("DLE"), "200");
+            var fila = Filas(Abierto<DatosSeleccion>()).Single(r => r[0] == "DLE: 1100 - 1");
+            Assert.Equal(2.93, N(fila[3]));
+            Assert.Equal(4.64, N(fila[4]));     // its own formula for 0.2 m/s
+        }
+
+        [Fact]
         public void OldGrilleDiffuserDamperAndOutletListTheirCandidates()
         {
             Aceptar(Abrir("RL-C"), "300");
