@@ -77,6 +77,8 @@ namespace Tortavel
             {
                 ModuloPublico.buenas[0, 0] = i;
                 ModuloPublico.buenas[0, 1] = rejillaAntigua ? j : 0;
+                // Las lamas orientables dan su factor de paso (RA) con el ángulo, que Seleccion deja en grados.
+                ModuloPublico.OldElemento?.SetAngulo(ModuloPublico.grados);
             }
             new DatosCaracteristicas(tbCaudal.Text, altura, longitud, (byte)i).Show();
             Close();

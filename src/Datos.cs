@@ -53,6 +53,9 @@ namespace Tortavel
             // Al activarse, Resultats recalcula con estos datos.
             resultats.Show();
             resultats.Activate();
+            // Sin altura (red nueva o abierta), los conductos rectangulares la piden otra vez.
+            if (Constantes.H_max == 0 && Constantes.Conductes == 1)
+                Constantes.rectan.Show();
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)

@@ -1,7 +1,7 @@
 /*
  * Altura máxima de los conductos rectangulares (Constantes.H_max, en mm): es la altura del primer
  * tramo, y los demás tramos la heredan de su tramo anterior. Se guarda en Constantes.rectan como
- * ventana propia de la principal; se muestra sola mientras los conductos rectangulares no tienen
+ * ventana propia de la principal; Datos la muestra mientras los conductos rectangulares no tienen
  * altura, y Resultats la oculta en cuanto hay resultados. Al aceptar, las dimensiones vuelven a ser
  * las automáticas, el menú de la ventana principal muestra la altura y los resultados se
  * recalculan y se muestran.
@@ -26,9 +26,6 @@ namespace Tortavel
 
             if (Constantes.H_max != 0)
                 tbAltura.Text = FuncionesControl.decimals(Constantes.H_max, 0, 0);
-            // Sin altura no hay resultados rectangulares: se pide ya.
-            if (Constantes.H_max == 0 && Constantes.Conductes == 1)
-                this.Show();
         }
 
         private void btnAceptar_Click(object sender, EventArgs e)

@@ -188,6 +188,26 @@ namespace Tortavel.Tests
         }
 
         [Fact]
+        public void ANewNetworkAsksAgainForMaterialAndHeight()
+        {
+            using (var main = new MDIform1())
+            {
+                Calcular(Red(main));
+                FuncionesIO.Guardar_Xarxa(Path.Combine(Path.GetTempPath(), "red_calculo_test.xml"));
+                main.nuevoToolStripMenuItem.PerformClick();
+                Red(main);
+                Ui.Click(Ui.Abierto<CalculoConductos>(), "btnCalcular_Click");
+                Ui.Field<TextBox>(Ui.Abierto<Datos>(), "tbVelocidad").Text = "5";
+                Ui.Click(Ui.Abierto<Datos>(), "btnAceptar_Click");
+                Assert.True(Constantes.rectan.Visible);
+                Ui.Click(Ui.Abierto<escollir_materials>(), "btnAceptar_Click");
+                Ui.Field<TextBox>(Constantes.rectan, "tbAltura").Text = "250";
+                Ui.Click(Constantes.rectan, "btnAceptar_Click");
+                Assert.Equal("250", Celda(Perdues, 5, 1));
+            }
+        }
+
+        [Fact]
         public void MaxHeightAndMaterialFromTheOptionsMenu()
         {
             using (var main = new MDIform1())

@@ -211,7 +211,7 @@ namespace Tortavel.Tests
         [Fact]
         public void CaracteristicasButtonOpensTheSheetOfAChosenSize()
         {
-            var f = Abrir("RL-C");
+            var f = Abrir("MH");                   // blades: the sheet takes RA from the angle
             var mensajes = new List<string>();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -230,7 +230,7 @@ namespace Tortavel.Tests
             Ui.Click(f, "btCaracteristicas_Click");
             Assert.Contains(mensajes, m => m.Contains("El caudal debe ser un número"));
             var hoja = Abierto<DatosCaracteristicas>();
-            Assert.Equal("RL-C-600x100", Grid(hoja)[1, 0].Value);
+            Assert.Equal("MH-600x100", Grid(hoja)[1, 0].Value);
             Assert.Equal(string.Format("{0:#0.00}", ModuloPublico.presRejInPascal(400, 100.0, 600.0)), Grid(hoja)[1, 2].Value);
         }
 
