@@ -118,9 +118,9 @@ namespace Tortavel {
         public static double grados;
         /// <summary>
         /// Multiplies the throw results of alcRej, alcDif05 and alcDif02, except the 611 to 614
-        /// throws, which overwrite the scaled value.
+        /// throws, which overwrite the scaled value. Until a Seleccion sets it, 1 (no ceiling effect).
         /// </summary>
-        public static double efTecho;
+        public static double efTecho = 1;
         /// <summary>
         /// Set to true at the start of SeleccionDeDifudores and to false by selecionDeRejilla when
         /// no grille is found.
