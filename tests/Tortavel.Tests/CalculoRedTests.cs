@@ -58,8 +58,7 @@ namespace Tortavel.Tests
         /// <summary>Raises one of the results window's grid handlers, as the grid does.</summary>
         static void Evento(string manejador, DataGridView grid, EventArgs e)
         {
-            Constantes.resultats.GetType().GetMethod(manejador, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(Constantes.resultats, new object[] { grid, e });
+            Ui.Click(Constantes.resultats, manejador, grid, e);
         }
 
         static void Teclas(string manejador, DataGridView grid, int columna, int fila, string teclas)

@@ -105,8 +105,7 @@ namespace Tortavel.Tests
                 Assert.Equal(1, FuncionesGraficos.posicionVentilador);
                 var avisos = Ui.Run(() => Ui.Click(calculo, "btnMoverVentilador_Click"));
                 Assert.Contains("Marque con el ratón", avisos.Single());
-                calculo.GetType().GetMethod("pbDibujo_MouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(calculo, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 200, 150, 0) });
+                Ui.Click(calculo, "pbDibujo_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 150, 0));
                 Assert.Equal(200, Red.tramo[1].X);
                 Assert.Equal(150, Red.tramo[1].Y);
 
@@ -305,7 +304,7 @@ namespace Tortavel.Tests
                 {
                     var lista = Ui.Field<ListBox>(catalogo, "lbDifusor");
                     lista.SelectedIndex = 2;                                    // DC
-                    Manejador(catalogo, "lbDifusor_MouseDoubleClick", lista, new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0));
+                    Ui.Click(catalogo, "lbDifusor_MouseDoubleClick", lista, new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0));
                 }
                 else if (f is Seleccion seleccion)
                 {
@@ -314,7 +313,7 @@ namespace Tortavel.Tests
                     Ui.Click(seleccion, "btnAceptar_Click");
                 }
                 else if (f is DatosSeleccion datos)
-                    Manejador(datos, "gridDatos_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 3));
+                    Ui.Click(datos, "gridDatos_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 3));
                 else if (f is Longitud_dg longitud)
                 {
                     longitud.tbLongitud.Text = "2";
@@ -324,11 +323,6 @@ namespace Tortavel.Tests
             Application.Idle += responder;
             try { abrir(); } finally { Application.Idle -= responder; }
             return titulos;
-        }
-
-        static void Manejador(Form f, string nombre, object sender, EventArgs e)
-        {
-            f.GetType().GetMethod(nombre, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new[] { sender, e });
         }
 
         [Fact]

@@ -29,10 +29,10 @@ namespace Tortavel.Tests
             return mensajes;
         }
 
-        /// <summary>Calls a form's private event handler, as a click on its control does.</summary>
-        public static void Click(object form, string handler)
+        /// <summary>Calls a form's private event handler, as a click on its control (or the given event) does.</summary>
+        public static void Click(object form, string handler, object sender = null, EventArgs e = null)
         {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, new[] { sender, e ?? EventArgs.Empty });
         }
 
         public static T Field<T>(object form, string name)
