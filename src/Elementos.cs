@@ -432,7 +432,7 @@ namespace Tortavel
         
         /// <summary>
         /// Handles a diffuser choice. Each case fills its own size data: most write AREAS rows and
-        /// one catalogue name per row, with diams equal to the row count, while the DAC models
+        /// one catalogue name per row, with diams equal to the row count, while the DAC and DLR models
         /// write lon and alt lists plus a corr table. Anything a case does not write, such as RM
         /// and FK for the area-based models, keeps what the previous selection left.
         /// </summary>
@@ -560,6 +560,10 @@ namespace Tortavel
                     ModuloPublico.nomprec[5] = "DC 21''"; ModuloPublico.nomprec[6] = "DC 24''";
                     ModuloPublico.nomfoto = "DC";
                     ModuloPublico.quetiene = 1;
+                    break;
+                //difusor lineal DLR, como en ProcesoSeleccion
+                case 1:
+                    OldDifusorLineal.PrepararDLR();
                     break;
                 //difusor continuo en una dirección DAC-1
                 case 2:

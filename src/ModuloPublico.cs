@@ -228,17 +228,21 @@ namespace Tortavel {
         /// Elementos y ProcesoSeleccion cargan un modelo antiguo por su familia (rejordif) y su
         /// código (queelem); el elemento de ese código en su familia es el que leen Seleccion,
         /// DatosSeleccion y DatosCaracteristicas. Se busca sin Preparar, que volvería a escribir
-        /// los datos ya cargados. Los códigos se repiten entre familias (0 es MH, DHA-M y BIC).
+        /// los datos ya cargados, salvo los difusores sobre placa (DAMR, DROT): su Preparar llena
+        /// los tamaños y las imágenes de sus botones de modelo. Los códigos se repiten entre
+        /// familias (0 es MH, DHA-M y BIC) y dentro de una: el 3 de los caminos es CV, la lama
+        /// curva CV1 (4), no MVH, y su 7 es DLA, la boca de largo alcance (33).
         /// </summary>
         public static void SetElementoPorCodigo() {
             VL = false;
             Models.OldAElemento.Ele = null;
             switch (rejordif) {
-                case 0: Models.OldRejilla.GetRejilla(queelem); break;
-                case 1: Models.OldDifusor.GetDifusor(queelem); break;
+                case 0: Models.OldRejilla.GetRejilla(queelem == 3 ? 4 : queelem); break;
+                case 1: if (queelem == 7) Models.OldBoca.GetBoca(33); else Models.OldDifusor.GetDifusor(queelem); break;
                 case 2: Models.OldBoca.GetBoca(queelem); break;
                 default: Models.OldCompuerta.GetCompuerta(queelem); break;
             }
+            if (Models.OldAElemento.Ele is Models.OldDifusorSobrePlaca placa) placa.Preparar();
             SetElemento(Models.OldAElemento.Ele);
         }
 

@@ -173,7 +173,7 @@ namespace Tortavel
                     // The blade-angle group is shown only for elements whose first nomprec prefix
                     // is one of these exact strings; the comparison is ordinal and case-sensitive,
                     // so any other spelling hides the group.
-                    if (ModuloPublico.nomprec[0] == "MH-" || ModuloPublico.nomprec[0] == "MV-" || ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MH-TU-" || ModuloPublico.nomprec[0] == "MV-TU-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-")
+                    if (ModuloPublico.nomprec[0] == "MH-" || ModuloPublico.nomprec[0] == "MV-" || ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MH-TU-" || ModuloPublico.nomprec[0] == "MV-TU-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-" || ModuloPublico.nomprec[0] == "MHV/MVH-")
                     {
                         gbAnguloLamas.Visible = true;
                     }
@@ -701,7 +701,7 @@ namespace Tortavel
                             ModuloPublico.fc = 1.0;
                             ModuloPublico.grados = 0.0;
                         }
-                        else if (ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MHV-TU-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-")
+                        else if (ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MHV-TU-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-" || ModuloPublico.nomprec[0] == "MHV/MVH-")
                         {
                             ModuloPublico.RA = 0.778;
                             ModuloPublico.fc = 1.0;
@@ -719,7 +719,7 @@ namespace Tortavel
                             ModuloPublico.fc = 0.85 * Math.Cos(0.39269908169872414);
                             ModuloPublico.grados = 22.5;
                         }
-                        else if (ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MHV-TU-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-")
+                        else if (ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MHV-TU-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-" || ModuloPublico.nomprec[0] == "MHV/MVH-")
                         {
                             ModuloPublico.RA = 0.7;
                             ModuloPublico.fc = 0.85 * Math.Cos(0.39269908169872414);
@@ -735,7 +735,7 @@ namespace Tortavel
                             ModuloPublico.fc = 0.85 * Math.Cos(0.7853981633974483);
                             ModuloPublico.grados = 45.0;
                         }
-                        else if (ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MHV-TU-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-")
+                        else if (ModuloPublico.nomprec[0] == "MHV-" || ModuloPublico.nomprec[0] == "MVH-" || ModuloPublico.nomprec[0] == "MVH-B-" || ModuloPublico.nomprec[0] == "MHV-B-" || ModuloPublico.nomprec[0] == "MHV-TU-" || ModuloPublico.nomprec[0] == "MVH-TU-" || ModuloPublico.nomprec[0] == "MHV-MH-" || ModuloPublico.nomprec[0] == "MHV-MH-B-" || ModuloPublico.nomprec[0] == "MHV/MVH-")
                         {
                             ModuloPublico.RA = 0.554;
                             ModuloPublico.fc = 0.85 * Math.Cos(0.7853981633974483);

@@ -142,7 +142,8 @@ namespace Tortavel.Models
         }
         /// <summary>
         /// Looks up by Name when present, otherwise by QueElem; on a hit stores this in Ele and
-        /// takes the list's code while keeping Name as given, so a lookup by code leaves Name null.
+        /// takes the list's code, and the list's name when none was given (DROT builds its sizes
+        /// and images from Name).
         /// </summary>
         protected void Check()
         {
@@ -156,7 +157,7 @@ namespace Tortavel.Models
                 if (p != null)
                 {
                     Ele = this;
-                    Ele.Set(this.Name, p.QueElem);
+                    Ele.Set(this.Name ?? p.Name, p.QueElem);
                 }
             }
         }

@@ -1,8 +1,8 @@
 /*
  * Abstract base for the diffuser family. It overrides the two throw-label texts with the Textos
  * 0.5 and 0.2 entries, reports its type as "Difusor" and answers true to IsDifusor. Its static
- * helpers pass one instance of each of the four diffuser kinds, in a fixed order, to GetPair or
- * AddToListModel.
+ * helpers pass one instance of each diffuser kind, in a fixed order, to GetPair or AddToListModel
+ * (the slot diffusers, sized as new models from the side menu, only to GetPair).
  */
 using Tortavel.Common;
 using System.Collections.Generic;
@@ -33,8 +33,8 @@ namespace Tortavel.Models
         }
 
         /// <summary>
-        /// Circular, square and the two plate-mounted diffusers are tried in this order for the
-        /// given tipo. The overload that takes a code follows the same order.
+        /// Circular, square, the two plate-mounted and the slot diffusers are tried in this order
+        /// for the given tipo. The overload that takes a code follows the same order.
         /// </summary>
         public static void GetDifusor(string tipo)
         {
@@ -42,6 +42,7 @@ namespace Tortavel.Models
             GetPair(new OldDifusorCuadrado(tipo));
             GetPair(new OldDifusorSobrePlaca(tipo));
             GetPair(new OldDifusorSobrePlaca_DAMR(tipo));
+            GetPair(new OldDifusorLineal(tipo));
         }
 
         public static void GetDifusor(int qe)
@@ -50,6 +51,7 @@ namespace Tortavel.Models
             GetPair(new OldDifusorCuadrado(qe));
             GetPair(new OldDifusorSobrePlaca(qe));
             GetPair(new OldDifusorSobrePlaca_DAMR(qe));
+            GetPair(new OldDifusorLineal(qe));
         }
 
         public static void AddDifusorToListModel(List<string> lmodels)

@@ -289,10 +289,11 @@ namespace Tortavel.Tests
         }
 
         /// <summary>
-        /// Runs abrir while a user answers each new dialog once, as soon as the program waits on it: the catalogue with DC,
-        /// Seleccion with 300 m³/h, DatosSeleccion with its third size, a branch's length with 2 m. Returns the sizing dialogs' titles.
+        /// Runs abrir while a user answers each new dialog once, as soon as the program waits on it: the catalogue with the
+        /// model at that position of that list (DC by default), Seleccion with 300 m³/h, DatosSeleccion with its second size,
+        /// a branch's length with 2 m. Returns the sizing dialogs' titles.
         /// </summary>
-        static List<string> Eligiendo(Action abrir)
+        static List<string> Eligiendo(Action abrir, string familia = "lbDifusor", int modelo = 2)
         {
             var titulos = new List<string>();
             var vistos = new HashSet<Form>();
@@ -302,9 +303,9 @@ namespace Tortavel.Tests
                 if (f == null || !f.Visible || !vistos.Add(f)) return;
                 if (f is Elementos catalogo)
                 {
-                    var lista = Ui.Field<ListBox>(catalogo, "lbDifusor");
-                    lista.SelectedIndex = 2;                                    // DC
-                    Ui.Click(catalogo, "lbDifusor_MouseDoubleClick", lista, new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0));
+                    var lista = Ui.Field<ListBox>(catalogo, familia);
+                    lista.SelectedIndex = modelo;
+                    Ui.Click(catalogo, familia + "_MouseDoubleClick", lista, new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0));
                 }
                 else if (f is Seleccion seleccion)
                 {
@@ -358,6 +359,32 @@ namespace Tortavel.Tests
                 Assert.StartsWith("BIC", FuncionesGraficos.tablaDifusores[3].modeloDifusor);
                 Assert.Equal("ultim", Red.ultim_dibuixat);
                 Assert.False(d.Visible);
+            }
+        }
+
+        /// <summary>
+        /// DAMR sizes once its element has its model pictures, DAC-1 once a model class stands for it, MHV y MVH once its
+        /// catalogue prefix gets the blade angles (without them its one row had an infinite loss).
+        /// </summary>
+        [Theory]
+        [InlineData("lbDifusor", 7, "DAMR", "DAMR")]
+        [InlineData("lbDifusor", 3, "DAC-1", "DAC-1")]
+        [InlineData("lbRejillas", 2, "MHV y MVH", "MHV/MVH-")]
+        public void CatalogueModelsSizeAndComeBackToTheTerminal(string familia, int modelo, string titulo, string devuelto)
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("4");
+                Ui.Click(calculo, "btnFinal_Click");
+                var d = Ui.Abierto<DIFUS_Q>();
+                d.tbCaudal.Text = "300";
+                var titulos = Eligiendo(() => d.btnCatalogo.PerformClick(), familia, modelo);
+                Assert.EndsWith(titulo, titulos.Single());
+                Assert.Equal("ultim", Red.ultim_dibuixat);
+                Assert.StartsWith(devuelto, FuncionesGraficos.tablaDifusores[1].modeloDifusor);
+                double perdida = FuncionesGraficos.tablaDifusores[1].presionDifusor;
+                Assert.True(perdida > 0 && perdida < 1000, perdida.ToString());
             }
         }
     }
