@@ -33,6 +33,20 @@ namespace Tortavel.Models
         }
 
         /// <summary>
+        /// Writes the same six regul values as the other diffuser classes. It is protected and is
+        /// called from the Preparar of the plate-mounted, DAMR and slot diffusers.
+        /// </summary>
+        protected void Regulacion()
+        {
+            ModuloPublico.regul[0] = 1;
+            ModuloPublico.regul[1] = 1.2;
+            ModuloPublico.regul[2] = 1.5;
+            ModuloPublico.regul[3] = 2.5;
+            ModuloPublico.regul[4] = 97.7416;
+            ModuloPublico.regul[5] = -1.5131;
+        }
+
+        /// <summary>
         /// Circular, square, the two plate-mounted and the slot diffusers are tried in this order
         /// for the given tipo. The overload that takes a code follows the same order.
         /// </summary>

@@ -144,13 +144,7 @@ namespace Tortavel.Models
                     PrepararDAC();
                     break;
             }
-
-            ModuloPublico.regul[0] = 1;
-            ModuloPublico.regul[1] = 1.2;
-            ModuloPublico.regul[2] = 1.5;
-            ModuloPublico.regul[3] = 2.5;
-            ModuloPublico.regul[4] = 97.7416;
-            ModuloPublico.regul[5] = -1.5131;
+            Regulacion();
         }
     }
 }

@@ -278,20 +278,6 @@ namespace Tortavel.Models
         }
 
         /// <summary>
-        /// Writes the same six regul values as the other diffuser classes. It is protected and is
-        /// called from the DAMR subclass's Preparar as well.
-        /// </summary>
-        protected void Regulacion()
-        {
-            ModuloPublico.regul[0] = 1;
-            ModuloPublico.regul[1] = 1.2;
-            ModuloPublico.regul[2] = 1.5;
-            ModuloPublico.regul[3] = 2.5;
-            ModuloPublico.regul[4] = 97.7416;
-            ModuloPublico.regul[5] = -1.5131;
-        }
-
-        /// <summary>
         /// For each size i, writes nomprec[i] as the name and size separated by a space, and adds
         /// the path d-{name}{size}-f.jpg under Constantes.PathImages. It then sets diams to the
         /// number of sizes. Sizes must not be null. Paths are appended to ImagePathNames, which
