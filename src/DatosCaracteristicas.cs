@@ -75,7 +75,7 @@ namespace Tortavel
         public double Velocidad { get; protected set; }
 
         /// <summary>
-        /// Both modes parse tbCaudal with float.Parse, which throws on text that is not a number;
+        /// Both modes parse tbCaudal with double.Parse, which throws on text that is not a number;
         /// an empty string gives 0. In VL mode _altura and _longitud must be supplied, since .Value
         /// throws InvalidOperationException on null.
         /// </summary>
@@ -89,7 +89,7 @@ namespace Tortavel
             // the end of Prepare.
             if (ModuloPublico.VL)
             {
-                caudal = (tbCaudal == "") ? 0 : float.Parse(tbCaudal);
+                caudal = (tbCaudal == "") ? 0 : double.Parse(tbCaudal);
                 altura = _altura.Value;
                 longitud = _longitud.Value;
             }
@@ -103,7 +103,7 @@ namespace Tortavel
                     // still runs Prepare with caudal 0.
                     return;
                 }
-                caudal = float.Parse(tbCaudal);
+                caudal = double.Parse(tbCaudal);
             }
         }
 
@@ -574,7 +574,7 @@ namespace Tortavel
                 }
 
                 // For queelem 101, 102 and 103 under rejordif 1, the grid is rebuilt here with
-                // RowCount 4 + flag + 1. flag is 1 for TERVEF 0/1 and 2 for TERVEF 2. When flag is
+                // RowCount 4 + 2 × flag. flag is 1 for TERVEF 0/1 and 0 for TERVEF 2. When flag is
                 // positive, rows 3 and 4 take the two throw values and noise goes to row 5;
                 // otherwise noise stays in row 3.
                 if (ModuloPublico.rejordif == 1 && (ModuloPublico.queelem == 102 || ModuloPublico.queelem == 103 || ModuloPublico.queelem == 101))
@@ -587,13 +587,13 @@ namespace Tortavel
                             rbAlcance.Enabled = true;
                             break;
                         case 2:
-                            flag = 2;
+                            flag = 0;
                             rbAlcance.Enabled = false;
                             break;
                     }
 
                     gridDatos.ColumnCount = 2;
-                    gridDatos.RowCount = 4 + flag + 1;
+                    gridDatos.RowCount = 4 + 2 * flag;
                     gridDatos.CurrentCell = gridDatos[0, 0];
                     fc = gridDatos.CurrentCell;
                     fc.Value = "Nºsal-longitud:";
@@ -723,10 +723,10 @@ namespace Tortavel
             Pen p = new Pen(Color.Black, 1);
 
             // eje X
-            int ejes = (int)Math.Log(caudal, 10) + 1;
-            // One decade per column: ejes = floor(log10(caudal)) + 1. An airflow of 850 gives 3
-            // decades, labelled 1, 10 and 100, and the 603-pixel box gives 603 / 3 = 201 pixels
-            // each.
+            int ejes = Math.Max(1, (int)Math.Log(caudal, 10) + 1);
+            // One decade per column: ejes = floor(log10(caudal)) + 1, at least 1. An airflow of
+            // 850 gives 3 decades, labelled 1, 10 and 100, and the 603-pixel box gives 603 / 3 = 201
+            // pixels each.
             int longitudEjeX = tamañoGrafico.X / ejes;
 
             for (int i = 0; i < ejes; i++)
@@ -737,7 +737,7 @@ namespace Tortavel
                 int ejeX = i * longitudEjeX;
                 int elevacion = (int)Math.Pow(10, i);
 
-                p = new Pen(Color.Black, 1);
+                p = Renueva(p, new Pen(Color.Black, 1));
 
                 p1 = new Point(ejeX, 0);
                 p2 = new Point(ejeX, tamañoGrafico.Y);
@@ -751,7 +751,7 @@ namespace Tortavel
                 {
                     if (j > 1)
                     {
-                        p = new Pen(Color.SkyBlue, 1);
+                        p = Renueva(p, new Pen(Color.SkyBlue, 1));
                     }
                     float logBase10 = (float)Math.Log(j, 10);
                     int ejeXsub = (int)(ejeX + (longitudEjeX * logBase10));
@@ -763,8 +763,8 @@ namespace Tortavel
             }
 
             // eje Y
-            int longitudSegmEjeY = (int)Math.Log(cantidadEjeY, 10) + 2;
-            // Y decades are floor(log10(value)) + 2, one more than the value needs, leaving head
+            int longitudSegmEjeY = Math.Max(1, (int)Math.Log(cantidadEjeY, 10) + 2);
+            // Y decades are floor(log10(value)) + 2, at least 1, one more than the value needs, leaving head
             // room above the point. A value of 35 gives 1 + 2 = 3 bands of 243 / 3 = 81 pixels
             // each. Lines are placed by subtracting from the height so that values grow upward.
             int longitudEjeY = tamañoGrafico.Y / longitudSegmEjeY;
@@ -774,7 +774,7 @@ namespace Tortavel
                 int ejeY = i * longitudEjeY;
                 int elevacion = (int)Math.Pow(10, i);
 
-                p = new Pen(Color.Black, 1);
+                p = Renueva(p, new Pen(Color.Black, 1));
 
                 p1 = new Point(0, tamañoGrafico.Y - ejeY);
                 p2 = new Point(tamañoGrafico.X, tamañoGrafico.Y - ejeY);
@@ -785,7 +785,7 @@ namespace Tortavel
                 {
                     if (j > 1)
                     {
-                        p = new Pen(Color.SkyBlue, 1);
+                        p = Renueva(p, new Pen(Color.SkyBlue, 1));
                     }
 
                     float logBase10 = (float)Math.Log(j, 10);
@@ -796,7 +796,7 @@ namespace Tortavel
                 }
             }
 
-            p = new Pen(Color.Red, 2);
+            p = Renueva(p, new Pen(Color.Red, 2));
             // The reference point uses the same log scale on both axes. 850 m³/h lands at
             // (int)(2.93 × 201) = 588 pixels across. A value of 35 lands at 243 − (int)(1.54 × 81)
             // = 118 pixels down.
@@ -805,9 +805,24 @@ namespace Tortavel
             // straight segment to the point rather than a sampled curve.
             g.DrawLine(p, new Point(0, tamañoGrafico.Y), referencia);
 
-            p = new Pen(Color.Green, 1);
+            p = Renueva(p, new Pen(Color.Green, 1));
             g.DrawLine(p, referencia, new Point(referencia.X, tamañoGrafico.Y));
             g.DrawLine(p, referencia, new Point(0, referencia.Y));
+
+            p.Dispose();
+            fuente.Dispose();
+            pincel.Dispose();
+            drawFormat.Dispose();
+            g.Dispose();
+        }
+
+        /// <summary>
+        /// Releases the previous drawing object, if any, and returns its replacement.
+        /// </summary>
+        private static T Renueva<T>(T anterior, T nuevo) where T : class, IDisposable
+        {
+            if (anterior != null) anterior.Dispose();
+            return nuevo;
         }
 
         /// <summary>
@@ -836,9 +851,9 @@ namespace Tortavel
                 double posX = 0, posY, alc, alcy, maxtope;
                 double Xinf, Yinf, Xsup, Ysup;
                 Point txtPos;
-                Font fuentePrincipal;
-                SolidBrush pinceliço;
-                Pen p;
+                Font fuentePrincipal = null;
+                SolidBrush pinceliço = null;
+                Pen p = null;
 
                 pbGrafico1.Visible = true;
                 pbGrafico2.Visible = false;
@@ -955,7 +970,7 @@ namespace Tortavel
                                 // inside gets a black line and a staggered label.
                                 if (posX <= 10000)
                                 {
-                                    p = new Pen(Color.Black, 15);
+                                    p = Renueva(p, new Pen(Color.Black, 15));
                                     g.DrawLine(p, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(posY.ToString()));
 
                                     alc = posX - 100;
@@ -972,8 +987,8 @@ namespace Tortavel
                                     alcy = a;
                                     txtPos = new Point(1000 + System.Convert.ToInt32(alc), 11000 - System.Convert.ToInt32(alcy));
 
-                                    fuentePrincipal = new Font("Arial", 300);
-                                    pinceliço = new SolidBrush(Color.DarkBlue);
+                                    fuentePrincipal = Renueva(fuentePrincipal, new Font("Arial", 300));
+                                    pinceliço = Renueva(pinceliço, new SolidBrush(Color.DarkBlue));
 
                                     g.DrawString(String.Format("{0:0}", xnew), fuentePrincipal, pinceliço, txtPos);
                                 }
@@ -992,7 +1007,7 @@ namespace Tortavel
 
                                     if (posX <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
                                     }
                                 }
@@ -1009,8 +1024,8 @@ namespace Tortavel
 
                         txtPos = new Point(800 + System.Convert.ToInt32(alc), 11000 - System.Convert.ToInt32(alcy));
 
-                        fuentePrincipal = new Font("Times New Roman", 300);
-                        pinceliço = new SolidBrush(Color.DarkBlue);
+                        fuentePrincipal = Renueva(fuentePrincipal, new Font("Times New Roman", 300));
+                        pinceliço = Renueva(pinceliço, new SolidBrush(Color.DarkBlue));
 
                         g.DrawString(String.Format("{0:###0.0###}", Xinf), fuentePrincipal, pinceliço, txtPos);
 
@@ -1035,7 +1050,7 @@ namespace Tortavel
 
                                 if (posY <= 10000)
                                 {
-                                    p = new Pen(Color.Black, 15);
+                                    p = Renueva(p, new Pen(Color.Black, 15));
                                     g.DrawLine(p, 1000, 11000 - float.Parse(Math.Truncate(posY).ToString()), 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
 
                                     alc = -800;
@@ -1043,8 +1058,8 @@ namespace Tortavel
 
                                     txtPos = new Point(1000 + System.Convert.ToInt32(alc), 11000 - System.Convert.ToInt32(alcy));
 
-                                    fuentePrincipal = new Font("Arial", 300);
-                                    pinceliço = new SolidBrush(Color.DarkBlue);
+                                    fuentePrincipal = Renueva(fuentePrincipal, new Font("Arial", 300));
+                                    pinceliço = Renueva(pinceliço, new SolidBrush(Color.DarkBlue));
 
                                     g.DrawString(String.Format("{0:0.0#}", ynew), fuentePrincipal, pinceliço, txtPos);
                                 }
@@ -1061,7 +1076,7 @@ namespace Tortavel
 
                                     if (posY <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000, 11000 - float.Parse(Math.Truncate(posY).ToString()), 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
                                     }
                                 }
@@ -1088,7 +1103,7 @@ namespace Tortavel
                                 alcy = FuncionesMatematicas.log10(ModuloPublico.presRejInPascal(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()), int.Parse(Math.Truncate(ModuloPublico.buenas[0, 1]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                                 posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                                p = new Pen(Color.Red, 50);
+                                p = Renueva(p, new Pen(Color.Red, 50));
                                 g.DrawEllipse(p, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()), POINT_DIAMETER, POINT_DIAMETER);
                             }
                             diff1 = diff1 + paso;
@@ -1105,13 +1120,13 @@ namespace Tortavel
                             alcy = FuncionesMatematicas.log10(ModuloPublico.presRejInPascal(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()), int.Parse(Math.Truncate(ModuloPublico.buenas[0, 1]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                             posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                            p = new Pen(Color.Green, 10);
+                            p = Renueva(p, new Pen(Color.Green, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(Math.Truncate(posY).ToString()), 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
-                            p = new Pen(Color.Green, 10);
+                            p = Renueva(p, new Pen(Color.Green, 10));
                             g.DrawLine(p, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
                         }
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         // In this case the frame is drawn last, over the curve, starting at (1000,
                         // 500) and spanning 10500 units each way.
                         g.DrawRectangle(p, 1000, 500, 10500, 10500);
@@ -1146,8 +1161,8 @@ namespace Tortavel
                         alcy = a;
                         txtPos = new Point(1000 + System.Convert.ToInt32(alc), 11000 - System.Convert.ToInt32(alcy));
 
-                        fuentePrincipal = new Font("Arial", 300);
-                        pinceliço = new SolidBrush(Color.DarkBlue);
+                        fuentePrincipal = Renueva(fuentePrincipal, new Font("Arial", 300));
+                        pinceliço = Renueva(pinceliço, new SolidBrush(Color.DarkBlue));
 
                         // Here the axis start Yinf itself is labelled at the left end of the
                         // airflow axis, before the tick loop.
@@ -1166,7 +1181,7 @@ namespace Tortavel
 
                                 if (posX <= 10000)
                                 {
-                                    p = new Pen(Color.Black, 15);
+                                    p = Renueva(p, new Pen(Color.Black, 15));
                                     g.DrawLine(p, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
 
                                     alc = posX - 100;
@@ -1184,8 +1199,8 @@ namespace Tortavel
 
                                     txtPos = new Point(1000 + System.Convert.ToInt32(alc), 11000 - System.Convert.ToInt32(alcy));
 
-                                    fuentePrincipal = new Font("Arial", 300);
-                                    pinceliço = new SolidBrush(Color.DarkBlue);
+                                    fuentePrincipal = Renueva(fuentePrincipal, new Font("Arial", 300));
+                                    pinceliço = Renueva(pinceliço, new SolidBrush(Color.DarkBlue));
 
                                     g.DrawString(String.Format("{0:0}", xnew), fuentePrincipal, pinceliço, txtPos);
                                 }
@@ -1202,7 +1217,7 @@ namespace Tortavel
 
                                     if (posX <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
                                     }
                                 }
@@ -1215,8 +1230,8 @@ namespace Tortavel
                         alcy = 250;
                         txtPos = new Point(1000 + System.Convert.ToInt32(alc), 11000 - System.Convert.ToInt32(alcy));
 
-                        fuentePrincipal = new Font("Arial", 300);
-                        pinceliço = new SolidBrush(Color.DarkBlue);
+                        fuentePrincipal = Renueva(fuentePrincipal, new Font("Arial", 300));
+                        pinceliço = Renueva(pinceliço, new SolidBrush(Color.DarkBlue));
 
                         g.DrawString(String.Format("{0:###0.0#}", Xinf), fuentePrincipal, pinceliço, txtPos);
 
@@ -1235,15 +1250,15 @@ namespace Tortavel
 
                                 if (posY <= 10000)
                                 {
-                                    p = new Pen(Color.Black, 15);
+                                    p = Renueva(p, new Pen(Color.Black, 15));
                                     g.DrawLine(p, 1000, 11000 - float.Parse(Math.Truncate(posY).ToString()), 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
 
                                     alc = -800;
                                     alcy = posY + 250;
                                     txtPos = new Point(1000 + System.Convert.ToInt32(alc), 11000 - System.Convert.ToInt32(alcy));
 
-                                    fuentePrincipal = new Font("Arial", 300);
-                                    pinceliço = new SolidBrush(Color.DarkBlue);
+                                    fuentePrincipal = Renueva(fuentePrincipal, new Font("Arial", 300));
+                                    pinceliço = Renueva(pinceliço, new SolidBrush(Color.DarkBlue));
 
                                     g.DrawString(String.Format("{0:0.0#}", ynew), fuentePrincipal, pinceliço, txtPos);
                                 }
@@ -1260,7 +1275,7 @@ namespace Tortavel
 
                                     if (posY <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000, 11000 - float.Parse(Math.Truncate(posY).ToString()), 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
                                     }
                                 }
@@ -1270,7 +1285,7 @@ namespace Tortavel
                         }
 
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         g.DrawLine(p, 0, 0, 0, 0);
                         #endregion
 
@@ -1289,7 +1304,7 @@ namespace Tortavel
                                 alcy = FuncionesMatematicas.log10(ModuloPublico.presDif(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                                 posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                                p = new Pen(Color.Red, 18);
+                                p = Renueva(p, new Pen(Color.Red, 18));
                                 g.DrawEllipse(p, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()), 20, 20);
                             }
                             diff1 = diff1 + paso;
@@ -1302,16 +1317,21 @@ namespace Tortavel
                             alcy = FuncionesMatematicas.log10(ModuloPublico.presDif(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                             posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(Math.Truncate(posY).ToString()), 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000, 1000 + float.Parse(Math.Truncate(posX).ToString()), 11000 - float.Parse(Math.Truncate(posY).ToString()));
                         }
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         g.DrawRectangle(p, 1000, 500, 10500, 10500);
                         break;
                 }
+
+                p?.Dispose();
+                fuentePrincipal?.Dispose();
+                pinceliço?.Dispose();
+                g.Dispose();
 
                 // Sets rejordif back to 1 for queelem 101–103. The value held before the call is
                 // not kept, so these elements always end with 1.
@@ -1395,7 +1415,7 @@ namespace Tortavel
                                 posY = 10500;
                                 if (posX <= 10000)
                                 {
-                                    p = new Pen(Color.Black, 15);
+                                    p = Renueva(p, new Pen(Color.Black, 15));
 
                                     g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
@@ -1423,7 +1443,7 @@ namespace Tortavel
                                     posY = 10500;
                                     if (posX <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                                     }
                                 }
@@ -1450,7 +1470,7 @@ namespace Tortavel
                                 posY = maxtope * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
                                 if (posY <= 10000)
                                 {
-                                    p = new Pen(Color.Black, 15);
+                                    p = Renueva(p, new Pen(Color.Black, 15));
                                     g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                                     alc = -800;
                                     alcy = posY + 250;
@@ -1470,7 +1490,7 @@ namespace Tortavel
                                     posY = maxtope * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
                                     if (posY <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                                     }
                                 }
@@ -1479,7 +1499,7 @@ namespace Tortavel
                             ynew = ynew * 10;
                         }
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         // Here the frame is drawn before the curve, so the dots lie over it.
                         g.DrawRectangle(p, 1000, 500, 10500, 10500);
 
@@ -1500,7 +1520,7 @@ namespace Tortavel
                                 alcy = FuncionesMatematicas.log10(ModuloPublico.alcRej(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()), int.Parse(Math.Truncate(ModuloPublico.buenas[0, 1]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                                 posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                                p = new Pen(Color.Red, 18);
+                                p = Renueva(p, new Pen(Color.Red, 18));
                                 g.DrawEllipse(p, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()), 20, 20);
                             }
 
@@ -1515,9 +1535,9 @@ namespace Tortavel
                             alcy = FuncionesMatematicas.log10(ModuloPublico.alcRej(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()), int.Parse(Math.Truncate(ModuloPublico.buenas[0, 1]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                             posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                         }
 
@@ -1552,6 +1572,7 @@ namespace Tortavel
                                 posY = 10500;
                                 if (posX <= 10000)
                                 {
+                                    p = Renueva(p, new Pen(Color.Black, 15));
                                     g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                                     if (a == -500)
@@ -1580,7 +1601,7 @@ namespace Tortavel
                                     posY = 10500;
                                     if (posX <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                                     }
                                 }
@@ -1610,7 +1631,7 @@ namespace Tortavel
 
                                 if (posY <= 10000)
                                 {
-                                    p = new Pen(Color.Black, 15);
+                                    p = Renueva(p, new Pen(Color.Black, 15));
                                     g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                                     alc = -800;
@@ -1632,7 +1653,7 @@ namespace Tortavel
 
                                     if (posY <= 10000)
                                     {
-                                        p = new Pen(Color.LightBlue, 10);
+                                        p = Renueva(p, new Pen(Color.LightBlue, 10));
                                         g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                                     }
                                 }
@@ -1641,7 +1662,7 @@ namespace Tortavel
                             ynew = ynew * 10;
                         }
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         g.DrawRectangle(p, 1000, 500, 10500, 10500);
 
                         // Sampling is capped at 10000 passes, like the pressure chart's case 1/2.
@@ -1658,7 +1679,7 @@ namespace Tortavel
                                 alcy = FuncionesMatematicas.log10(ModuloPublico.alcDif02(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                                 posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                                p = new Pen(Color.Red, 18);
+                                p = Renueva(p, new Pen(Color.Red, 18));
                                 // Stops sampling once a position becomes infinite, which happens
                                 // when an axis has zero log width and the division by its span
                                 // overflows.
@@ -1675,13 +1696,18 @@ namespace Tortavel
                             alcy = FuncionesMatematicas.log10(ModuloPublico.alcDif02(xnew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()))) - FuncionesMatematicas.log10(Xinf);
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xsup) - FuncionesMatematicas.log10(Yinf));
                             posY = alcy * 10000 / (FuncionesMatematicas.log10(Ysup) - FuncionesMatematicas.log10(Xinf));
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                             g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                         }
 
                         break;
                 }
+                p.Dispose();
+                f.Dispose();
+                b.Dispose();
+                g.Dispose();
+
                 if (ModuloPublico.queelem == 102 || ModuloPublico.queelem == 101 || ModuloPublico.queelem == 103) ModuloPublico.rejordif = 1;
                 Cursor = Cursors.Default;
             }
@@ -1755,7 +1781,7 @@ namespace Tortavel
                         posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                         posY = 10500;
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                         alc = posX - 100;
@@ -1783,7 +1809,7 @@ namespace Tortavel
                                 maxtope = FuncionesMatematicas.log10(Ynew * k) - FuncionesMatematicas.log10(Xmin);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                                 posY = 10500;
-                                p = new Pen(Color.LightBlue, 10);
+                                p = Renueva(p, new Pen(Color.LightBlue, 10));
                                 g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                                 alc = posX - 100;
 
@@ -1810,7 +1836,7 @@ namespace Tortavel
                             maxtope = FuncionesMatematicas.log10(Ynew) - FuncionesMatematicas.log10(Xmin);
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                             posY = 10500;
-                            p = new Pen(Color.Black, 15);
+                            p = Renueva(p, new Pen(Color.Black, 15));
                             g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                             alc = posX - 100;
 
@@ -1827,7 +1853,7 @@ namespace Tortavel
                                 maxtope = FuncionesMatematicas.log10(Ynew * k) - FuncionesMatematicas.log10(Xmin);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                                 posY = 10500;
-                                p = new Pen(Color.LightBlue, 10);
+                                p = Renueva(p, new Pen(Color.LightBlue, 10));
                                 g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                                 alc = posX - 100;
 
@@ -1857,7 +1883,7 @@ namespace Tortavel
                             alcx = Ynew - Ymin;
                             posX = 10500;
                             posY = alcx * 10000 / (Ymax - Ymin);
-                            p = new Pen(Color.LightBlue, 10);
+                            p = Renueva(p, new Pen(Color.LightBlue, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                             alc = -800;
@@ -1872,7 +1898,7 @@ namespace Tortavel
                                 alcx = (Ynew * k) - Ymin;
                                 posX = 10500;
                                 posY = alcx * 10000 / (Ymax - Ymin);
-                                p = new Pen(Color.LightBlue, 10);
+                                p = Renueva(p, new Pen(Color.LightBlue, 10));
                                 g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                             }
 
@@ -1880,7 +1906,7 @@ namespace Tortavel
                         }
 
                         #endregion
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         g.DrawRectangle(p, 1000, 500, 10500, 10500);
                         // Samples run across the whole airflow axis, from Xmin to Xmax, in numpunt
                         // steps of equal log width.
@@ -1899,7 +1925,7 @@ namespace Tortavel
                                 alcx = ModuloPublico.ruidRej(Ynew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString()), int.Parse(Math.Truncate(ModuloPublico.buenas[0, 1]).ToString())) - Ymin;
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                                 posY = alcx * 10000 / (Ymax - Ymin);
-                                p = new Pen(Color.Red, 18);
+                                p = Renueva(p, new Pen(Color.Red, 18));
                                 g.DrawEllipse(p, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()), 20, 20);
                             }
 
@@ -1915,7 +1941,7 @@ namespace Tortavel
                         {
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                             posY = quantity * 10000 / (Ymax - Ymin);
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                             g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                         }
@@ -1936,7 +1962,7 @@ namespace Tortavel
                         posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                         posY = 10500;
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                         alc = posX - 100;
@@ -1949,7 +1975,7 @@ namespace Tortavel
                         alcy = Xa;
 
                         txtPosX = new Point(700 + int.Parse(Math.Truncate(alc).ToString()), 11000 - int.Parse(Math.Truncate(alcy).ToString()));
-                        f = new Font("Arial", 280);
+                        f = Renueva(f, new Font("Arial", 280));
                         g.DrawString(String.Format("{0:0}", Ynew), f, b, txtPosX);
 
                         Ynew = 0.000001;
@@ -1963,7 +1989,7 @@ namespace Tortavel
                                 maxtope = FuncionesMatematicas.log10(Ynew * k) - FuncionesMatematicas.log10(Xmin);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                                 posY = 10500;
-                                p = new Pen(Color.LightBlue, 10);
+                                p = Renueva(p, new Pen(Color.LightBlue, 10));
                                 g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                                 alc = posX - 100;
@@ -1987,7 +2013,7 @@ namespace Tortavel
                             maxtope = FuncionesMatematicas.log10(Ynew) - FuncionesMatematicas.log10(Xmin);
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                             posY = 10500;
-                            p = new Pen(Color.Black, 15);
+                            p = Renueva(p, new Pen(Color.Black, 15));
                             g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                             alc = posX - 100;
@@ -2007,7 +2033,7 @@ namespace Tortavel
                                 maxtope = FuncionesMatematicas.log10(Ynew * k) - FuncionesMatematicas.log10(Xmin);
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                                 posY = 10500;
-                                p = new Pen(Color.LightBlue, 10);
+                                p = Renueva(p, new Pen(Color.LightBlue, 10));
                                 g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
 
                                 alc = posX - 100;
@@ -2032,7 +2058,7 @@ namespace Tortavel
                             alcx = Ynew - Ymin;
                             posX = 10500;
                             posY = alcx * 10000 / (Ymax - Ymin);
-                            p = new Pen(Color.LightBlue, 10);
+                            p = Renueva(p, new Pen(Color.LightBlue, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                             alc = -800;
                             alcy = posY + 250;
@@ -2046,14 +2072,14 @@ namespace Tortavel
                                 alcx = (Ynew * k) - Ymin;
                                 posX = 10500;
                                 posY = alcx * 10000 / (Ymax - Ymin);
-                                p = new Pen(Color.LightBlue, 10);
+                                p = Renueva(p, new Pen(Color.LightBlue, 10));
                                 g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                             }
 
                             Ynew = Ynew + 10;
                         }
 
-                        p = new Pen(Color.Black, 15);
+                        p = Renueva(p, new Pen(Color.Black, 15));
                         g.DrawRectangle(p, 1000, 500, 10500, 10500);
 
                         paso = (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin)) / numpunt;
@@ -2063,15 +2089,15 @@ namespace Tortavel
                         {
                             Ynew = System.Math.Pow(10, diff);
 
-                            // The threshold here is caudMaxDif(0), which equals Xmin, so every
-                            // sample except the first is drawn, including noise below 15.
-                            if (Ynew > ModuloPublico.caudMaxDif(0, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString())))
+                            // Dots are drawn only where the noise reaches 15,
+                            // matching the "<15" shown in the table.
+                            if (ModuloPublico.ruiDif(Ynew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString())) >= 15)
                             {
                                 maxtope = FuncionesMatematicas.log10(Ynew) - FuncionesMatematicas.log10(Xmin);
                                 alcx = ModuloPublico.ruiDif(Ynew, int.Parse(Math.Truncate(ModuloPublico.buenas[0, 0]).ToString())) - Ymin;
                                 posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                                 posY = alcx * 10000 / (Ymax - Ymin);
-                                p = new Pen(Color.Red, 18);
+                                p = Renueva(p, new Pen(Color.Red, 18));
                                 g.DrawEllipse(p, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()), 20, 20);
                             }
 
@@ -2089,14 +2115,19 @@ namespace Tortavel
                         {
                             posX = maxtope * 10000 / (FuncionesMatematicas.log10(Xmax) - FuncionesMatematicas.log10(Xmin));
                             posY = valQuantity * 10000 / (Ymax - Ymin);
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000, 11000 - float.Parse(posY.ToString()), 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
-                            p = new Pen(Color.Olive, 10);
+                            p = Renueva(p, new Pen(Color.Olive, 10));
                             g.DrawLine(p, 1000 + float.Parse(posX.ToString()), 11000, 1000 + float.Parse(posX.ToString()), 11000 - float.Parse(posY.ToString()));
                         }
 
                         break;
                 }
+                p.Dispose();
+                f.Dispose();
+                b.Dispose();
+                g.Dispose();
+
                 // Sets rejordif back to 1 for queelem 101–103, as in the other chart handlers.
                 if (ModuloPublico.queelem == 102 || ModuloPublico.queelem == 101 || ModuloPublico.queelem == 103) ModuloPublico.rejordif = 1;
                 Cursor = Cursors.Default;

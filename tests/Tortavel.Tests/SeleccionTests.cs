@@ -232,6 +232,15 @@ namespace Tortavel.Tests
             var hoja = Abierto<DatosCaracteristicas>();
             Assert.Equal("MH-600x100", Grid(hoja)[1, 0].Value);
             Assert.Equal(string.Format("{0:#0.00}", ModuloPublico.presRejInPascal(400, 100.0, 600.0)), Grid(hoja)[1, 2].Value);
+
+            Elegir("RLC-LM");                      // 1 m³/h through 50x200 loses 0.004 Pa, below the chart's first decade
+            var dialogo = new Caracteristicas();
+            dialogo.Show();
+            Ui.Field<TextBox>(dialogo, "tbCaudal").Text = "1";
+            Ui.Click(dialogo, "btnAceptar_Click");
+            hoja = Abierto<DatosCaracteristicas>();
+            Ui.Click(hoja, "rbPresion_Click");
+            Assert.NotNull(Ui.Field<PictureBox>(hoja, "pbGrafico1").Image);
         }
 
         [Fact]
