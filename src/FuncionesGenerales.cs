@@ -138,13 +138,13 @@ namespace Tortavel
                     char caracterEspecial;
 
                     c = "";
-                    texto = celda.Value.ToString();
-                    for (i = 1; i <= texto.Length; i++)
+                    texto = Convert.ToString(celda.Value);
+                    for (i = 0; i < texto.Length; i++)
                     {
-                        if (texto.Substring(i, 1).Equals('\r'))
+                        if (!texto.Substring(i, 1).Equals("\r"))
                         {
                             caracterEspecial = char.Parse(texto.Substring(i, 1));
-                            c = c + (int)caracterEspecial;
+                            c = c + caracterEspecial;
                         }
                         else
                         {
@@ -162,7 +162,8 @@ namespace Tortavel
             // is. SetText rejects an empty string with ArgumentNullException, and a grid with no
             // rows produces one.
             Clipboard.Clear();
-            Clipboard.SetText(cadena);
+            if (cadena.Length > 0)
+                Clipboard.SetText(cadena);
         }
 
         /// <summary>
@@ -199,9 +200,9 @@ namespace Tortavel
             // Empty text skips the loop, and the length check below returns "".
             if (ruta.Length > 0)
             {
-                while (!ruta.Substring(ruta.Length, 1).Equals('\\') && (!ruta.Substring(ruta.Length, 1).Equals(':') && (ruta.Length > 1)))
+                while (!ruta.Substring((ruta.Length - 1), 1).Equals("\\") && (!ruta.Substring((ruta.Length - 1), 1).Equals(":") && (ruta.Length > 1)))
                 {
-                    ruta = ruta.Substring(1, (ruta.Length - 1));
+                    ruta = ruta.Substring(0, (ruta.Length - 1));
                 }
             }
             if (ruta.Length <= 1) return "";
@@ -219,10 +220,10 @@ namespace Tortavel
             if (ruta.Length > 0)
             {
                 nombre = "";
-                while (!ruta.Substring((ruta.Length - 1), 1).Equals('\\') && (!ruta.Substring((ruta.Length - 1), 1).Equals(':') && (ruta.Length > 1)))
+                while (!ruta.Substring((ruta.Length - 1), 1).Equals("\\") && (!ruta.Substring((ruta.Length - 1), 1).Equals(":") && (ruta.Length > 1)))
                 {
                     nombre = ruta.Substring((ruta.Length - 1), 1) + nombre;
-                    ruta = ruta.Substring(1, (ruta.Length - 1) - 1);
+                    ruta = ruta.Substring(0, (ruta.Length - 1));
                 }
                 if (ruta.Length == 1)
                     nombre = ruta.Substring((ruta.Length - 1), 1) + nombre;
