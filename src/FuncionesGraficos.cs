@@ -286,7 +286,7 @@ namespace Tortavel
             //Se deforma el dibujo para que entre dentro del pictureBox
             string resolucion=FuncionesGraficos.deformarDibujo(1/factorAmpliador, dibujo, origenx, origeny, miGrafico);
             //Se desplaza el dibujo para que esté a la izquierda de la "hoja" y centrado verticalmente
-            FuncionesGraficos.desplazarDibujo((Variables.scaleWidth - (maxLong - minLong)) / 2 + Math.Abs(minLong) - FuncionesGraficos.miTabla.tramo[1].X, (Variables.scaleHeight - (maxAlt - minAlt)) / 2 - Math.Abs(minAlt) - FuncionesGraficos.miTabla.tramo[1].Y, dibujo, origenx, origeny, miGrafico);
+            FuncionesGraficos.desplazarDibujo((Variables.scaleWidth - (maxLong - minLong)) / 2 + Math.Abs(minLong) - FuncionesGraficos.miTabla.tramo[1].X, (Variables.scaleHeight - (maxAlt - minAlt)) / 2 + Math.Abs(minAlt) - FuncionesGraficos.miTabla.tramo[1].Y, dibujo, origenx, origeny, miGrafico);
             return resolucion;
         }
 
@@ -696,7 +696,7 @@ namespace Tortavel
             int altPXB, longPXB;           
 
             //primero se pasa por los tramos y se detrona su orientación
-            for (int i = 1; i == miTabla.numTramos; i++)
+            for (int i = 1; i <= miTabla.numTramos; i++)
             {
                 for (int j = 0; j <= miTabla.tramo[i].num_elm; j++)
                 {
@@ -784,7 +784,7 @@ namespace Tortavel
             double desplazamientoX, desplazamientoY;
 
             //se suman las proyecciones de los elementos
-            for (int i = 1; i == miTabla.numTramos; i++)
+            for (int i = 1; i <= miTabla.numTramos; i++)
             {
                 for (int j = 0; j <= miTabla.tramo[i].num_elm; j++)
                 {
@@ -793,8 +793,6 @@ namespace Tortavel
                         maxLong = maxLong + Convert.ToInt32(miTabla.tramo[i].elm[j].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[i].elm[j].angle_abs));
                         maxAlt = maxAlt + Convert.ToInt32(miTabla.tramo[i].elm[j].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[i].elm[j].angle_abs));
                     }
-                    maxLong = maxLong + Convert.ToInt32(miTabla.tramo[i].elm[j].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[i].elm[j].angle_abs));
-                    maxAlt = maxAlt + Convert.ToInt32(miTabla.tramo[i].elm[j].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[i].elm[j].angle_abs));
                 }
             }
 
@@ -832,7 +830,7 @@ namespace Tortavel
             double factorEscala, escalax, escalay;
             float altPXB, longPXB;
             //primero se pasa por los tramos y se detrona su orientación
-            for (int i = 1; i == miTabla.numTramos; i++)
+            for (int i = 1; i <= miTabla.numTramos; i++)
             {
                 for (int j = 0; j <= miTabla.tramo[i].num_elm; j++)
                 {
@@ -1211,7 +1209,7 @@ namespace Tortavel
                 //si se trata de x negativo o superior a width
                 if (((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs)))) < 0)
                 {
-                    scrollx = Convert.ToSingle(Math.Abs((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs)) + tolerancia)));
+                    scrollx = Convert.ToSingle(Math.Abs((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs)))) + tolerancia);
                 }
                 if ((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs))) > (dibujo.Width))
                 {
@@ -1478,7 +1476,7 @@ namespace Tortavel
                 miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x - 41), Convert.ToSingle(y - 8), Convert.ToInt32(dist + 2), Convert.ToInt32(dist + 14));
                 miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x - 3), Convert.ToSingle(y - 8), Convert.ToInt32(dist + 2), Convert.ToInt32(dist + 14));
                 dibujox = Convert.ToSingle(origenx + x + 2 * dist * FuncionesMatematicas.cosD(angulo) + (dist / 2) * FuncionesMatematicas.sinD(angulo));
-                dibujoy = Convert.ToSingle(origenx + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
+                dibujoy = Convert.ToSingle(origeny + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
             }
             else
             {
@@ -1488,7 +1486,7 @@ namespace Tortavel
                     miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x - 7), Convert.ToSingle(y - 40), Convert.ToInt32(dist + 14), Convert.ToInt32(dist + 2));
                     miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x - 7), Convert.ToSingle(y - 2), Convert.ToInt32(dist + 14), Convert.ToInt32(dist + 2));
                     dibujox = Convert.ToSingle(origenx + x + 2 * dist * FuncionesMatematicas.cosD(angulo) + (dist / 2) * FuncionesMatematicas.sinD(angulo));
-                    dibujoy = Convert.ToSingle(origenx + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
+                    dibujoy = Convert.ToSingle(origeny + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
                 }
                 else
                 {
@@ -1498,7 +1496,7 @@ namespace Tortavel
                         miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x + 0), Convert.ToSingle(y - 8), Convert.ToInt32(dist + 2), Convert.ToInt32(dist + 14));
                         miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x + 38), Convert.ToSingle(y - 8), Convert.ToInt32(dist + 2), Convert.ToInt32(dist + 14));
                         dibujox = Convert.ToSingle(origenx + x + 2 * dist * FuncionesMatematicas.cosD(angulo) + (dist / 2) * FuncionesMatematicas.sinD(angulo));
-                        dibujoy = Convert.ToSingle(origenx + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
+                        dibujoy = Convert.ToSingle(origeny + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
                     }
                     else if (FuncionesGraficos.posicionVentilador == 3)
                     {
@@ -1506,10 +1504,11 @@ namespace Tortavel
                         miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x - 9), Convert.ToSingle(y - 0), Convert.ToInt32(dist + 14), Convert.ToInt32(dist + 2));
                         miGrafico.DrawRectangle(miPlm, Convert.ToSingle(x - 9), Convert.ToSingle(y + 38), Convert.ToInt32(dist + 14), Convert.ToInt32(dist + 2));
                         dibujox = Convert.ToSingle(origenx + x + 2 * dist * FuncionesMatematicas.cosD(angulo) + (dist / 2) * FuncionesMatematicas.sinD(angulo));
-                        dibujoy = Convert.ToSingle(origenx + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
+                        dibujoy = Convert.ToSingle(origeny + y + 2 * dist * FuncionesMatematicas.sinD(angulo) - (dist / 2) * FuncionesMatematicas.cosD(angulo));
                     }
                 }
             }
+            miPlm.Dispose();
             //Se actualiza de nuevo el contenido del PictureBox
             dibujo.Refresh();
         }
@@ -1893,6 +1892,7 @@ namespace Tortavel
                     // ShowDialog blocks until the dialog closes, and the dialog is given the same
                     // PictureBox and Graphics.
                     aux2.ShowDialog();
+                    aux2.Dispose();
                     return;
                 }
                 // Only the last sibling, once closed, hands the walk back to its parent. The
@@ -2039,6 +2039,7 @@ namespace Tortavel
         {
             Pen miPlm = new Pen(colorElemento(color, dibujo), 3);
             miGrafico.DrawLine(miPlm, origenx + x, origeny + y, Convert.ToSingle(origenx + x + longitud * FuncionesMatematicas.cosD(anguloAbs)), Convert.ToSingle(origeny + y + longitud * FuncionesMatematicas.sinD(anguloAbs)));
+            miPlm.Dispose();
             dibujo.Refresh();
         }
 
@@ -2050,6 +2051,7 @@ namespace Tortavel
         {
             Pen miPlm = new Pen(colorElemento(color, dibujo), 10);
             miGrafico.DrawEllipse(miPlm, origenx+x, origeny+y - 5, Convert.ToSingle(dibujo.Width * 0.004), Convert.ToSingle(dibujo.Width * 0.004));
+            miPlm.Dispose();
             dibujo.Refresh();
         }
 
@@ -2061,6 +2063,7 @@ namespace Tortavel
         {
             Pen miPlm = new Pen(colorElemento(color, dibujo));
             miGrafico.DrawLine(miPlm, x, y, Convert.ToSingle(x + longitud * FuncionesMatematicas.cosD(anguloAbs)), y + Convert.ToSingle(longitud * FuncionesMatematicas.sinD(anguloAbs)));
+            miPlm.Dispose();
             dibujo.Refresh();
         }
 
@@ -2129,7 +2132,10 @@ namespace Tortavel
                     etiq_x = etiq_x - tam_x;
                 }
             }
-            miGrafico.DrawString(Convert.ToString(numTramo), new System.Drawing.Font("Arial", 18, FontStyle.Bold), new SolidBrush(Color.Black), etiq_x, etiq_y);
+            SolidBrush pincel = new SolidBrush(Color.Black);
+            miGrafico.DrawString(Convert.ToString(numTramo), miFuente, pincel, etiq_x, etiq_y);
+            pincel.Dispose();
+            miFuente.Dispose();
             dibujo.Refresh();
         }
 
@@ -2625,6 +2631,7 @@ namespace Tortavel
             // The top slots that are no longer used are wiped, elements included.
             for (i = FuncionesGraficos.miTabla.numTramos - eliminados + 1; i <= miTabla.numTramos; i++)
             {
+                FuncionesGraficos.miTabla.tramo[i].elm = new elementoDeTramo[Constantes.MAX_ELEMENTOS];
                 FuncionesGraficos.miTabla.tramo[i].angulo_abs = 0;
                 FuncionesGraficos.miTabla.tramo[i].L = 0;
                 FuncionesGraficos.miTabla.tramo[i].num_elm = 0;
@@ -2746,6 +2753,7 @@ namespace Tortavel
                 }
                 for (i = x; i <= x + shift - 1; i++)
                 {
+                    FuncionesGraficos.miTabla.tramo[i].elm = new elementoDeTramo[Constantes.MAX_ELEMENTOS];
                     FuncionesGraficos.miTabla.tramo[i].angulo_abs = 0;
                     FuncionesGraficos.miTabla.tramo[i].L = 0;
                     FuncionesGraficos.miTabla.tramo[i].num_elm = 0;

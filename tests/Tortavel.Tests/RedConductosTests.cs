@@ -174,6 +174,61 @@ namespace Tortavel.Tests
             }
         }
 
+        /// <summary>The airflows of the sections that end in a terminal, in section order.</summary>
+        static string Terminales()
+        {
+            return string.Join(",", Enumerable.Range(1, Red.numTramos).Select(i => Red.tramo[i].elm[Red.tramo[i].num_elm]).Where(e => e.tipo == "difussor").Select(e => e.Magnitud));
+        }
+
+        [Fact]
+        public void SectionsMovedByAnEditKeepTheirElements()
+        {
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                ConTramosSiguientes("2", () =>
+                {
+                    Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("4");
+                    Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
+                    Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
+                    Ui.Difusor(calculo, "300");
+                    Ui.Difusor(calculo, "200");
+                    Ui.Difusor(calculo, "100");
+                });
+                Ui.Click(calculo, "btnModificarRed_Click");
+                var red = Ui.Abierto<CambiarRed>();
+                red.cbTramo.SelectedItem = 3;                  // the 100 branch; the later sections move down
+                red.rbEliminar.Checked = true;
+                red.btnAceptar.PerformClick();
+                Assert.Equal("300,200", Terminales());
+            }
+            using (var main = new MDIform1())
+            {
+                var calculo = Abrir(main);
+                ConTramosSiguientes("2", () =>
+                {
+                    Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("4");
+                    Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
+                    Ui.Difusor(calculo, "300");
+                    Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
+                    Ui.Difusor(calculo, "200");
+                    Ui.Difusor(calculo, "100");
+                });
+                Ui.Click(calculo, "btnModificarRed_Click");
+                var red = Ui.Abierto<CambiarRed>();
+                red.cbTramo.SelectedItem = 2;                  // emptied and drawn again with a branch
+                red.btnAceptar.PerformClick();
+                ConTramosSiguientes("2", () =>
+                {
+                    Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("1");
+                    Ui.Click(calculo, "btnT_Click"); Ui.Longitud("3");
+                    Ui.Difusor(calculo, "40");
+                    Ui.Difusor(calculo, "60");
+                });
+                Assert.Equal("40,60,200,100", Terminales());
+            }
+        }
+
         /// <summary>Every cell of the losses grid that the results window computes for the network.</summary>
         static string Calculo()
         {
