@@ -229,8 +229,8 @@ namespace Tortavel
             else
             {
                 MeuMall.ScrollBars = ScrollBars.Vertical;
-                // These 255 pixels are taken off the width before it is shared among the columns.
-                vsc = 255;
+                // The scrollbar width is taken off the width before it is shared among the columns.
+                vsc = SystemInformation.VerticalScrollBarWidth;
             }
 
             for (i = 0; i <= MeuMall.ColumnCount - 1; i++)
@@ -308,10 +308,10 @@ namespace Tortavel
             MeuMall.ColumnCount = 4;
             // One row per diffuser, plus the header.
             MeuMall.RowCount = miTabla.num_difussors + 1;
-            MeuMall.Rows[0].Height = 200; // valor óptimo para salto de línea
+            MeuMall.Rows[0].Height = 36; // valor óptimo para salto de línea
 
             // Separar línies
-            for (i = 0; i <= MeuMall.RowCount - 1; i++)
+            for (i = 1; i <= MeuMall.RowCount - 1; i++)
                 MeuMall.Rows[i].Height = Convert.ToInt32(25);
 
             // This test uses >=, so a row count exactly equal to the number of rows that fit still
@@ -458,7 +458,7 @@ namespace Tortavel
 
         public static float o_v(DataGridView MeuMall, int n)
         {
-            return Obtenir(MeuMall, n, 3);
+            return Obtenir(MeuMall, n, 2);
         }
 
         public static float o_W(DataGridView MeuMall, int n)
