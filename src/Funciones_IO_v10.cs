@@ -32,9 +32,10 @@ namespace Tortavel
         /// <summary>
         /// Returns the real length of one straight piece of a section. num_colze 0 measures from
         /// start to end, 1 measures from start to the first elbow, and the last elbow (num_colze
-        /// above 1 and equal to n_colzes) measures to the section end. Any other value measures
-        /// from the previous elbow. Elbows are read from v_colze starting at index 1. The check for
-        /// 1 comes first, so a lone elbow always takes the start-to-elbow branch.
+        /// above 1 and equal to n_colzes) measures from the previous elbow through it to the
+        /// section end. Any other value measures from the previous elbow. Elbows are read from
+        /// v_colze starting at index 1. The check for 1 comes first, so a lone elbow takes the
+        /// start-to-elbow branch and also adds the piece from that elbow to the end.
         /// </summary>
         public float interpretarModulo(tram un_tram, int num_colze)
         {
@@ -47,10 +48,15 @@ namespace Tortavel
             else if (num_colze == 1)
             {
                 coord_conducto = (float)FuncionesMatematicas.modulo(un_tram.xi, un_tram.yi, un_tram.v_colze[num_colze].X, un_tram.v_colze[num_colze].Y);
+                if (un_tram.n_colzes == 1)
+                {
+                    coord_conducto += (float)FuncionesMatematicas.modulo(un_tram.v_colze[num_colze].X, un_tram.v_colze[num_colze].Y, un_tram.xf, un_tram.yf);
+                }
             }
             else if (num_colze > 1 && un_tram.n_colzes == num_colze)
             {
                 coord_conducto = (float)FuncionesMatematicas.modulo(un_tram.v_colze[num_colze].X, un_tram.v_colze[num_colze].Y, un_tram.xf, un_tram.yf);
+                coord_conducto += (float)FuncionesMatematicas.modulo(un_tram.v_colze[num_colze - 1].X, un_tram.v_colze[num_colze - 1].Y, un_tram.v_colze[num_colze].X, un_tram.v_colze[num_colze].Y);
             }
             else
             {
@@ -448,11 +454,17 @@ namespace Tortavel
                         miTabla.tramo[indice].ult_deriv -= desplazamiento;
                     }
 
-                    // Each entry from ultimo + 1 to fin minus the block length is swapped with the
-                    // one a block length below it.
-                    for (indice = ultimo + 1; indice <= fin - desplazamiento; indice++)
+                    // The swaps above leave the entries that followed the block, now at inicio
+                    // to fin minus the block length, turned right by the block length modulo
+                    // their count. As many one-step left turns put them back in order.
+                    int ventana = fin - ultimo;
+                    int rotaciones = ventana > 0 ? desplazamiento % ventana : 0;
+                    for (int r = 0; r < rotaciones; r++)
                     {
-                        intercambiarTramos(indice - desplazamiento, indice);
+                        for (int c = inicio; c < inicio + ventana - 1; c++)
+                        {
+                            intercambiarTramos(c, c + 1);
+                        }
                     }
                 }
 
