@@ -150,11 +150,18 @@ namespace Tortavel
             SetError(lbError, texto);
         }
 
+        private static void ReplaceImage(PictureBox pb, string path)
+        {
+            Image old = pb.Image;
+            pb.Image = new Bitmap(path);
+            if (old != null) old.Dispose();
+        }
+
         public static void SetImage(PictureBox pb, string path)
         {
             if (File.Exists(path))
             {
-                pb.Image = new Bitmap(path);
+                ReplaceImage(pb, path);
                 pb.Visible = true;
             }
             else
@@ -188,13 +195,13 @@ namespace Tortavel
         {
             if (File.Exists(path))
             {
-                pb.Image = new Bitmap(path);
+                ReplaceImage(pb, path);
                 return;
             }
 
             if (defPath != "" && File.Exists(defPath))
             {
-                pb.Image = new Bitmap(defPath);
+                ReplaceImage(pb, defPath);
                 SetErrorImagePath(lbError, path, defPath);
                 return;
             }
@@ -202,7 +209,7 @@ namespace Tortavel
             string auxPath = ReemplazarCadenaFinal(path);
             if (File.Exists(auxPath))
             {
-                pb.Image = new Bitmap(auxPath);
+                ReplaceImage(pb, auxPath);
                 SetErrorImagePath(lbError, path, auxPath);
                 return;
             }
