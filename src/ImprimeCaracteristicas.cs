@@ -127,9 +127,9 @@ namespace Tortavel
                     var writer = new PdfWriter(fs);
                     var pdf = new PdfDocument(writer);
                     var doc = new iText.Layout.Document(pdf, PageSize.A4);
-                    // Arguments are top, right, bottom, left. The 140 pt top margin keeps body
-                    // text below most of the page header that the handler draws on every page.
-                    doc.SetMargins(140f, 10f, 50, 50);
+                    // Arguments are top, right, bottom, left. The 180 pt top margin keeps body
+                    // text below the page header that the handler draws on every page.
+                    doc.SetMargins(180f, 10f, 50, 50);
 
                     // Información del documento
                     pdf.GetDocumentInfo().SetTitle("Prueba");
@@ -230,7 +230,14 @@ namespace Tortavel
                 // The box blocks until dismissed. Only OK deletes the file and closes the dialog.
                 if (MessageBox.Show("Se ha generado la impresión.", "Impresión", MessageBoxButtons.OK, MessageBoxIcon.Asterisk)==DialogResult.OK)
                 {
-                    File.Delete(documento);
+                    try
+                    {
+                        File.Delete(documento);
+                    }
+                    catch (IOException)
+                    {
+                        // The viewer may still hold the file open; it is overwritten on the next print.
+                    }
                     this.Close();
                 }
             }
