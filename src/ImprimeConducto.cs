@@ -226,6 +226,23 @@ namespace Tortavel
             }
         }
 
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnBorrar_Click(object sender, EventArgs e)
+        {
+            this.tbEmpresa.Clear();
+            this.tbDireccion.Clear();
+            this.tbPoblacion.Clear();
+            this.tbCP.Clear();
+            this.tbTelefono.Clear();
+            this.tbFax.Clear();
+            this.tbEmail.Clear();
+            this.tbReferente.Clear();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
@@ -297,6 +314,7 @@ namespace Tortavel
             this.btnCancelar.TabIndex = 8;
             this.btnCancelar.Text = "Cancelar";
             this.btnCancelar.UseVisualStyleBackColor = true;
+            this.btnCancelar.Click += new EventHandler(this.btnCancelar_Click);
             this.btnImprimir.Location = new Point(440, 13);
             this.btnImprimir.Name = "btnImprimir";
             this.btnImprimir.Size = new Size(92, 30);
@@ -311,6 +329,7 @@ namespace Tortavel
             this.btnBorrar.Text = "Borrar datos";
             this.btnBorrar.TextAlign = ContentAlignment.TopCenter;
             this.btnBorrar.UseVisualStyleBackColor = true;
+            this.btnBorrar.Click += new EventHandler(this.btnBorrar_Click);
             this.lbCP.AutoSize = true;
             this.lbCP.Location = new Point(283, 108);
             this.lbCP.Name = "lbCP";
