@@ -121,6 +121,7 @@ namespace Tortavel
             this.btnBorrar.Text = "Borrar datos";
             this.btnBorrar.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnBorrar.UseVisualStyleBackColor = true;
+            this.btnBorrar.Click += new System.EventHandler(this.btnBorrar_Click);
             // 
             // btnImprimir
             // 
@@ -140,6 +141,7 @@ namespace Tortavel
             this.btnCancelar.TabIndex = 8;
             this.btnCancelar.Text = "Cancelar";
             this.btnCancelar.UseVisualStyleBackColor = true;
+            this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
             // 
             // tbEmpresa
             // 

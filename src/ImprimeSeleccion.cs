@@ -56,6 +56,23 @@ namespace Tortavel
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnBorrar_Click(object sender, EventArgs e)
+        {
+            this.tbEmpresa.Clear();
+            this.tbDireccion.Clear();
+            this.tbPoblacion.Clear();
+            this.tbCP.Clear();
+            this.tbTelefono.Clear();
+            this.tbFax.Clear();
+            this.tbEmail.Clear();
+            this.tbReferente.Clear();
+        }
+
         private void btnImprimir_Click(object sender, EventArgs e)
         {
             try
