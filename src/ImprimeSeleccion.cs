@@ -4,7 +4,7 @@
  * paragraphs in order, then a table: the first two grid rows become header cells and the remaining
  * rows become body cells. Two nested handlers hook page events on the same PdfDocument: one draws
  * the logo when each page starts, the other writes the page number when each page ends. After the
- * viewer is launched and the user confirms, the file is deleted and the dialog closes.
+ * viewer is launched and the user confirms, the file is deleted unless still in use, and the dialog closes.
  */
 using System;
 using System.IO;
@@ -92,7 +92,7 @@ namespace Tortavel
                 using (PdfWriter writer = new PdfWriter(output))
                 using (var pdf = new PdfDocument(writer))
                 {
-                    Document document = new Document(pdf, PageSize.A4);
+                    Document document = new Document(pdf, PageSize.A4, false);
                     document.SetMargins(80, 40, 100, 40); // Ajusta márgenes para dejar espacio suficiente para encabezado y pie
 
                     // Fuentes
@@ -177,7 +177,13 @@ namespace Tortavel
                 System.Diagnostics.Process.Start(output);
                 if (MessageBox.Show("Se ha generado la impresión.", "Impresión", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
                 {
-                    File.Delete(output); // Opcional, borrar el archivo temporal si ya no se necesita
+                    try
+                    {
+                        File.Delete(output); // Opcional, borrar el archivo temporal si ya no se necesita
+                    }
+                    catch (IOException)
+                    {
+                    }
                     this.Close();
                 }
             }
@@ -244,7 +250,7 @@ namespace Tortavel
                 Rectangle pageSize = page.GetPageSize();
 
                 // The page number is the page's position in the document; the total is read at the
-                // moment this page ends.
+                // moment this page ends, which is when the document closes, because it keeps its pages until then.
                 int pageNumber = pdfDoc.GetPageNumber(page);
                 int totalPages = pdfDoc.GetNumberOfPages();
 

@@ -41,6 +41,9 @@ namespace iText.Kernel.Pdf
         private readonly List<KeyValuePair<string, IEventHandler>> manejadores = [];
         private bool abierto;
         private bool cerrado;
+        /// <summary>Set when END_PAGE waits for the close; each page keeps a layer drawn then.</summary>
+        internal bool Diferido;
+        private readonly List<ITSP.PdfTemplate> capasFinales = [];
 
         public PdfDocument(PdfWriter writer)
         {
@@ -59,8 +62,8 @@ namespace iText.Kernel.Pdf
 
         public int GetPageNumber(PdfPage page) => page.Numero;
 
-        /// <summary>Pages so far, the current one included.</summary>
-        public int GetNumberOfPages() => Escritor.PageNumber;
+        /// <summary>Pages so far, the current one included; all of them once END_PAGE waits for the close.</summary>
+        public int GetNumberOfPages() => cerrado && Diferido ? capasFinales.Count : Escritor.PageNumber;
 
         public void Close()
         {
@@ -81,9 +84,9 @@ namespace iText.Kernel.Pdf
             Documento.Open();
         }
 
-        private void Lanzar(string tipo)
+        private void Lanzar(string tipo, PdfPage pagina)
         {
-            PdfDocumentEvent evento = new PdfDocumentEvent(tipo, this, new PdfPage(this, Escritor.PageNumber));
+            PdfDocumentEvent evento = new PdfDocumentEvent(tipo, this, pagina);
             foreach (KeyValuePair<string, IEventHandler> manejador in manejadores)
                 if (manejador.Key == evento.Tipo)
                     manejador.Value.HandleEvent(evento);
@@ -98,9 +101,25 @@ namespace iText.Kernel.Pdf
                 this.pdf = pdf;
             }
 
-            public override void OnStartPage(ITSP.PdfWriter writer, ITS.Document document) => pdf.Lanzar(PdfDocumentEvent.START_PAGE);
+            public override void OnStartPage(ITSP.PdfWriter writer, ITS.Document document) => pdf.Lanzar(PdfDocumentEvent.START_PAGE, new PdfPage(pdf, writer.PageNumber));
 
-            public override void OnEndPage(ITSP.PdfWriter writer, ITS.Document document) => pdf.Lanzar(PdfDocumentEvent.END_PAGE);
+            public override void OnEndPage(ITSP.PdfWriter writer, ITS.Document document)
+            {
+                if (!pdf.Diferido)
+                {
+                    pdf.Lanzar(PdfDocumentEvent.END_PAGE, new PdfPage(pdf, writer.PageNumber));
+                    return;
+                }
+                ITSP.PdfTemplate capa = writer.DirectContent.CreateTemplate(document.PageSize.Width, document.PageSize.Height);
+                writer.DirectContent.AddTemplate(capa, 0, 0);
+                pdf.capasFinales.Add(capa);
+            }
+
+            public override void OnCloseDocument(ITSP.PdfWriter writer, ITS.Document document)
+            {
+                for (int i = 0; i < pdf.capasFinales.Count; i++)
+                    pdf.Lanzar(PdfDocumentEvent.END_PAGE, new PdfPage(pdf, i + 1, pdf.capasFinales[i]));
+            }
         }
     }
 
@@ -132,11 +151,14 @@ namespace iText.Kernel.Pdf
     {
         internal readonly PdfDocument Documento;
         internal readonly int Numero;
+        /// <summary>Where a PdfCanvas on this page draws: the page's layer once it has ended, else the writer's DirectContent.</summary>
+        internal readonly ITSP.PdfContentByte Contenido;
 
-        internal PdfPage(PdfDocument documento, int numero)
+        internal PdfPage(PdfDocument documento, int numero, ITSP.PdfContentByte contenido = null)
         {
             Documento = documento;
             Numero = numero;
+            Contenido = contenido ?? documento.Escritor.DirectContent;
         }
 
         public iText.Kernel.Geom.Rectangle GetPageSize()
@@ -183,8 +205,8 @@ namespace iText.Kernel.Pdf.Canvas
     {
         private ITSP.PdfContentByte contenido;
 
-        /// <summary>Draws over the page's content (iTextSharp's DirectContent).</summary>
-        public PdfCanvas(PdfPage page) : this(page.Documento.Escritor.DirectContent)
+        /// <summary>Draws over the page's content (iTextSharp's DirectContent, or the page's layer).</summary>
+        public PdfCanvas(PdfPage page) : this(page.Contenido)
         {
         }
 

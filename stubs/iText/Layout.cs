@@ -21,10 +21,16 @@ namespace iText.Layout
     {
         private readonly PdfDocument pdf;
 
-        public Document(PdfDocument pdfDoc, PageSize pageSize)
+        public Document(PdfDocument pdfDoc, PageSize pageSize) : this(pdfDoc, pageSize, true)
+        {
+        }
+
+        /// <summary>Without immediate flush, END_PAGE is raised for every page when the document closes.</summary>
+        public Document(PdfDocument pdfDoc, PageSize pageSize, bool immediateFlush)
         {
             pdf = pdfDoc;
             pdf.Documento.SetPageSize(pageSize.ToITextSharp());
+            pdf.Diferido = !immediateFlush;
         }
 
         public void SetMargins(float topMargin, float rightMargin, float bottomMargin, float leftMargin)

@@ -257,6 +257,7 @@ namespace Tortavel.Tests
             Assert.Contains("Aire S.L.", texto);
             Assert.Contains("RLC-LM", texto);
             Assert.Contains((string)Grid(datos)[0, 2].Value, texto);
+            Assert.Contains("Página 1 de 2", texto);   // the first page counts the second
 
             Grid(datos).CurrentCell = Grid(datos)[0, 2];
             Ui.Click(datos, "btnCaracteristicas_Click");
