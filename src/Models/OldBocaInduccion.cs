@@ -281,7 +281,7 @@ public class OldBocaInduccion : OldBoca
 				ModuloPublico.quetiene = 1;
 				break;
 			case 5:
-				ModuloPublico.diams = 4;
+				ModuloPublico.alceq = 4;
 				ModuloPublico.Kpres = 0.0;
 				// A1 = 1.4 × case 4's 7.8 = 10.92, the same 1.4 ratio that cases 3 and 7 apply to
 				// their single-way counterparts.
