@@ -83,6 +83,10 @@ namespace Tortavel
                 {
                     functionReturnValue = functionReturnValue - Constantes.pi;
                 } // dos puntosencaja mal el angulo
+                if (lyf == lyi && lxf < lxi)
+                {
+                    functionReturnValue = Constantes.pi;
+                }
                 // The loop runs at least once. It leaves a positive angle unchanged (2π is
                 // subtracted, then added back) but raises a negative one by 2π, so non-vertical
                 // results end in [0, 2π): for (0,0) to (1,-1), -π/4 becomes 7π/4.
