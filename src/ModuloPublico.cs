@@ -324,20 +324,20 @@ namespace Tortavel {
                 case 613:
                     f = grados;
                     if (f == 0) {
-                        resultado = 1000 * caudal / (2.8008 * lon[j] * alt[i] - 48.17376 * lon[j]);
+                        resultado = 1000 * caudal / (2.8008 * longitud * altura - 48.17376 * longitud);
                     } else if (f == 22.5)
-                        resultado = 1000 * caudal / (2.52 * lon[j] * alt[i] - 43.344 * lon[j]);
+                        resultado = 1000 * caudal / (2.52 * longitud * altura - 43.344 * longitud);
                     else if (f == 45)
-                        resultado = 1000 * caudal / (1.9944 * lon[j] * alt[i] - 34.30368 * lon[j]);
+                        resultado = 1000 * caudal / (1.9944 * longitud * altura - 34.30368 * longitud);
                     break;
                 case 614:
                     f = grados;
                     if (f == 0)
-                        resultado = 1000 * caudal / (1.4004 * lon[j] * alt[i] - 24.08688 * lon[j] - 23.8068 * alt[i] + 409.47696);
+                        resultado = 1000 * caudal / (1.4004 * longitud * altura - 24.08688 * longitud - 23.8068 * altura + 409.47696);
                     else if (f == 22.5)
-                        resultado = 1000 * caudal / (1.26 * lon[j] * alt[i] - 21.672 * lon[j] - 21.42 * alt[i] + 368.424);
+                        resultado = 1000 * caudal / (1.26 * longitud * altura - 21.672 * longitud - 21.42 * altura + 368.424);
                     else if (f == 45)
-                        resultado = 1000 * caudal / (0.9972 * lon[j] * alt[i] - 17.15184 * lon[j] - 16.9524 * alt[i] + 291.58128);
+                        resultado = 1000 * caudal / (0.9972 * longitud * altura - 17.15184 * longitud - 16.9524 * altura + 291.58128);
                     break;
             }
             if (VL)
@@ -649,19 +649,19 @@ namespace Tortavel {
                 resultado = 0.00000251609 * Math.Pow(caudal, 2);
             }
             else if (queelem == 607) {
-                // Type 607 looks up the name through difBuenos[i, 0], not through i, so that row
-                // must already hold a valid index. Each BIM-PT variant divides the flow by the
-                // number in its name before squaring; an unlisted name keeps the generic value.
-                if (nomprec[int.Parse(difBuenos[i, 0].ToString())] == "BIM-PT 9") {
+                // Type 607 looks up the name of row i in nomprec. Each BIM-PT variant divides the
+                // flow by the number in its name before squaring; an unlisted name keeps the
+                // generic value.
+                if (nomprec[i] == "BIM-PT 9") {
                     resultado = 0.00254 * Math.Pow(caudal / 9, 2);
                 }
-                else if (nomprec[int.Parse(difBuenos[i, 0].ToString())] == "BIM-PT 12") {
+                else if (nomprec[i] == "BIM-PT 12") {
                     resultado = 0.00254 * Math.Pow(caudal / 12, 2);
                 }
-                else if (nomprec[int.Parse(difBuenos[i, 0].ToString())] == "BIM-PT 16") {
+                else if (nomprec[i] == "BIM-PT 16") {
                     resultado = 0.00254 * Math.Pow(caudal / 16, 2);
                 }
-                else if (nomprec[int.Parse(difBuenos[i, 0].ToString())] == "BIM-PT 26") {
+                else if (nomprec[i] == "BIM-PT 26") {
                     resultado = 0.00254 * Math.Pow(caudal / 26, 2);
                 }
             }
@@ -929,7 +929,7 @@ namespace Tortavel {
                             resultado = q0 * Math.Pow(10, ((ruido - R1 + R2 * FuncionesMatematicas.log10(AREAS[i, 0] / a0)) / R3));
                             break;
                         default:
-                            resultado = Math.Pow(10, Math.Pow((ruido - R1 - R3 * Math.Pow(AREAS[i, 0] / 2 / 1000000, 0) + 2) / R2, 0) * 2);
+                            resultado = Math.Pow(10, Math.Pow((ruido - R1 - R3 * Math.Pow(AREAS[i, 0] / 2 / 1000000, 0) + 2) / R2, 0.5)) * 2;
                             break;
                     }
                     break;
@@ -960,7 +960,7 @@ namespace Tortavel {
                     case 11:
                     case 12:
                     case 13:
-                        A = (alt[i] - RM) * (lon[j] - RM);
+                        A = (alt[i] - RM2) * (lon[j] - RM);
                         resultado = q0 * Math.Pow(10, ((ruido - k1 + K2 * FuncionesMatematicas.log10(A / a0)) / K3));
                         break;
                     case 102:
