@@ -13,28 +13,30 @@ namespace Tortavel
 	{
 		public static NLog.Logger Create(string name)
 		{
-			NLog.Config.LoggingConfiguration loggingConfiguration = new NLog.Config.LoggingConfiguration();
+			NLog.Config.LoggingConfiguration loggingConfiguration = NLog.LogManager.Configuration ?? new NLog.Config.LoggingConfiguration();
             string dirPath = Constantes.MainPath + @"\" + "logs";
             // Target file
 			if (!Directory.Exists(dirPath))
             {
 				Directory.CreateDirectory(dirPath);
             }
-			NLog.Targets.FileTarget fileTarget = new NLog.Targets.FileTarget("target2")
+			NLog.Targets.FileTarget fileTarget = new NLog.Targets.FileTarget("target2_" + name)
 			{
 				FileName = Path.Combine(dirPath, name + "_${shortdate}.log"),
 				Layout = "${longdate} ${level:uppercase=true} ${message}"
 			};
-            loggingConfiguration.AddRule(LogLevel.Debug, LogLevel.Fatal, fileTarget);
-			// Assigning replaces the whole global configuration, so each call to Create discards
-			// the rules set by earlier calls.
+            if (loggingConfiguration.FindTargetByName("target2_" + name) == null)
+            {
+                loggingConfiguration.AddRule(LogLevel.Debug, LogLevel.Fatal, fileTarget, name);
+            }
+			// The rules of earlier calls are kept; each name writes only to its own file.
 			NLog.LogManager.Configuration = loggingConfiguration;
 
 			// Internal log file
 			NLog.Common.InternalLogger.LogFile = Path.Combine(dirPath, "nlog-internal_" + DateTime.Today.ToString("yyyy-MM-dd") + ".log");
 			NLog.Common.InternalLogger.LogLevel = LogLevel.Debug;
 
-			NLog.Logger logger = LogManager.GetCurrentClassLogger();
+			NLog.Logger logger = LogManager.GetLogger(name);
 
 			logger.Info("Iniciado log.");
             return logger;
