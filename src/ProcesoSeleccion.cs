@@ -1435,8 +1435,7 @@ namespace Tortavel
         /// Loads model data for the same tipoDef and indDef as Seleccionando, then opens a modal
         /// Caracteristicas dialog, which is given no arguments. Each method holds its own copy of
         /// the model tables, so a change to a model's data has to be made in both. The copies
-        /// differ in two places: grille model 10 is written inline here, and DAC-1's corr values
-        /// are computed differently.
+        /// differ in one place: grille model 10 is written inline here.
         /// </summary>
         public void Caracteristicando()
         {
@@ -1923,8 +1922,7 @@ namespace Tortavel
         	
                 case "DIFUSOR":
 
-                    // Diffuser family, loaded the same way as in Seleccionando, with one
-                    // difference in DAC-1's corr list.
+                    // Diffuser family, loaded the same way as in Seleccionando.
                     ModuloPublico.rejordif = 1;
                     ModuloPublico.queelem = ModuloPublico.indDef;
                     ModuloPublico.Kpres = 0;
@@ -2094,12 +2092,12 @@ namespace Tortavel
                             ModuloPublico.alt[0] = 100;
                             ModuloPublico.corr[0] = 10.25 * Math.Pow(1, -0.4961);
                             // Each pass writes alt[I − 2] = I × 25 + 50, from 125 at index 1 to
-                            // 500 at index 16. Every corr entry is computed with base 1, so each
-                            // one is 10.25 × 1^−0.4961 = 10.25, the same as corr[0].
+                            // 500 at index 16. Each corr[I − 2] is 10.25 × I^−0.4961, so corr
+                            // falls as the index grows, as in Seleccionando.
                             for (I = 3; I <= 18; I++)
                             {
 						        ModuloPublico.alt[I - 2] =  I * 25 + 50;
-                                ModuloPublico.corr[I - 2] = 10.25 * Math.Pow(1, -0.4961);
+                                ModuloPublico.corr[I - 2] = 10.25 * Math.Pow(I, -0.4961);
 					        }
                             // Terminator right after index 16, the last loop write.
                             ModuloPublico.alt[17] = -1;
