@@ -346,9 +346,9 @@ namespace Tortavel
         /// </summary>
         private void SetDAMRSImages()
         {
-            // Sets particular to 2, but hides the model group, because a DAMR-S has only one image
+            // Sets particular to 0 and hides the model group, because a DAMR-S has only one image
             // set.
-            ModuloPublico.particular = 2;
+            ModuloPublico.particular = 0;
             gbModelo.Visible = false;
             // Reads only index 0 of both OldElemento name lists, so each list must have at least
             // one entry.
@@ -505,6 +505,7 @@ namespace Tortavel
                 
                 rb0º.Checked = true;
 
+                ModuloPublico.particular = 0;
                 string path;
                 string path2;
                 // Same prefix and suffix file naming as the other constructor, but each file must
@@ -548,6 +549,8 @@ namespace Tortavel
                                 pb1.Image = new System.Drawing.Bitmap(path);
                                 path2 = ModuloPublico.path + "d-" + ModuloPublico.nomfoto + "-er.jpg";
                                 pb2.Image = new System.Drawing.Bitmap(path2);
+                                path2 = ModuloPublico.path + "d-" + ModuloPublico.nomfoto + "-ec.jpg";
+                                pb3.Image = new System.Drawing.Bitmap(path2);
                                 break;
                             case 6:
                             case 6001:
@@ -1106,14 +1109,18 @@ namespace Tortavel
             if (paths.ContainsKey(string.Format("foto{0}", currentPhoto + 1)))
             {
                 // Si existe la siguiente foto la muestro
+                System.Drawing.Image previous = pb1.Image;
                 pb1.Image = new System.Drawing.Bitmap(paths[string.Format("foto{0}", ++currentPhoto)]);
+                previous?.Dispose();
             }
             else if (currentPhoto != 1)
             {
                 // Si no existe la siguiente foto y no estoy en la primera foto me voy a la primera foto
                 currentPhoto = 1;
                 // Photo 1 uses the plain "foto" key, not "foto1".
+                System.Drawing.Image previous = pb1.Image;
                 pb1.Image = new System.Drawing.Bitmap(paths["foto"]);
+                previous?.Dispose();
             }
             // Else no cambio la foto
         }
