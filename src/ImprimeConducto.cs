@@ -63,7 +63,7 @@ namespace Tortavel
             this.pbDibujo = pbDibujo;
             this.Perdues = Perdues;
             this.Camins = Camins;
-            FuncionesGenerales.centrarFormulario((Form)this);
+            FuncionesGenerales.centrarFormulario(this);
         }
 
         /// <summary>
@@ -78,12 +78,12 @@ namespace Tortavel
             Rectangle rectangle1 = new Rectangle(0, 0, this.pbDibujo.Width, this.pbDibujo.Height);
             Rectangle rectangle2 = new Rectangle(150, 0, this.pbDibujo.Width, this.pbDibujo.Height);
             Bitmap image1 = new Bitmap(this.pbDibujo.Width - 150, this.pbDibujo.Height);
-            using (Graphics graphics = Graphics.FromImage((Image)image1))
+            using (Graphics graphics = Graphics.FromImage(image1))
                 graphics.DrawImage(image, rectangle1, rectangle2, GraphicsUnit.Pixel);
             // The old image is disposed only after it has been drawn into the new bitmap;
             // disposing it earlier would leave DrawImage reading a freed image.
             this.pbDibujo.Image.Dispose();
-            this.pbDibujo.Image = (Image)image1;
+            this.pbDibujo.Image = image1;
         }
 
         /// <summary>
@@ -108,16 +108,16 @@ namespace Tortavel
           PdfFont boldFont)
         {
             if (grid.Rows.Count < 1)
-                return (Table)null;
+                return null;
             int columnCount = grid.ColumnCount;
             float[] columnWidth = new float[columnCount];
             for (int index = 0; index < columnCount; ++index)
-                columnWidth[index] = 100f / (float)columnCount;
+                columnWidth[index] = 100f / columnCount;
             Table table = new Table(UnitValue.CreatePercentArray(columnWidth)).SetWidth(UnitValue.CreatePercentValue(100f));
             foreach (DataGridViewCell cell in grid.Rows[0].Cells)
             {
                 string str = cell.Value != null ? cell.Value.ToString() : "";
-                Cell cell1 = new Cell().Add((IBlockElement)new Paragraph(str).SetFont((PdfFont)boldFont).SetTextAlignment(new TextAlignment?(TextAlignment.CENTER))).SetBackgroundColor((iText.Kernel.Colors.Color)new iText.Kernel.Colors.DeviceRgb((byte)200, (byte)200, (byte)200));
+                Cell cell1 = new Cell().Add(new Paragraph(str).SetFont(boldFont).SetTextAlignment(TextAlignment.CENTER)).SetBackgroundColor(new iText.Kernel.Colors.DeviceRgb(200, 200, 200));
                 table.AddHeaderCell(cell1);
             }
             // Cells are added one after another, and iText starts a new table row after every
@@ -128,7 +128,7 @@ namespace Tortavel
                 foreach (DataGridViewCell cell in grid.Rows[index].Cells)
                 {
                     string str = cell.Value != null ? cell.Value.ToString() : "";
-                    Cell cell2 = new Cell().Add((IBlockElement)new Paragraph(str).SetFont((PdfFont)normalFont).SetTextAlignment(new TextAlignment?(TextAlignment.CENTER)));
+                    Cell cell2 = new Cell().Add(new Paragraph(str).SetFont(normalFont).SetTextAlignment(TextAlignment.CENTER));
                     table.AddCell(cell2);
                 }
             }
@@ -158,48 +158,48 @@ namespace Tortavel
                         CabeceraPDF headerEventHandler = new CabeceraPDF(this.tbEmpresa.Text, this.tbDireccion.Text, this.tbPoblacion.Text, this.tbCP.Text, this.tbTelefono.Text, this.tbEmail.Text, this.tbReferente.Text, font);
                         // Registered before any content is added, so the handler also fires for
                         // the first page.
-                        pdf.AddEventHandler("StartPdfPage", (iText.Kernel.Events.IEventHandler)headerEventHandler);
-                        document.Add((IBlockElement)new Paragraph("RED DE CONDUCTOS").SetFont((PdfFont)boldFont).SetFontSize(9f).SetTextAlignment(new TextAlignment?(TextAlignment.CENTER)));
-                        document.Add((IBlockElement)new Paragraph("\n"));
+                        pdf.AddEventHandler("StartPdfPage", headerEventHandler);
+                        document.Add(new Paragraph("RED DE CONDUCTOS").SetFont(boldFont).SetFontSize(9f).SetTextAlignment(TextAlignment.CENTER));
+                        document.Add(new Paragraph("\n"));
                         if (this.pbDibujo.Image != null)
                         {
                             using (MemoryStream memoryStream = new MemoryStream())
                             {
-                                this.pbDibujo.Image.Save((Stream)memoryStream, ImageFormat.Png);
+                                this.pbDibujo.Image.Save(memoryStream, ImageFormat.Png);
                                 // The bitmap is re-encoded as PNG bytes for iText. It is scaled to
                                 // at most 500 points wide, keeping its aspect ratio; the 5000
                                 // height bound rarely limits it.
-                                iText.Layout.Element.Image slideImage = new iText.Layout.Element.Image(ImageDataFactory.Create(memoryStream.ToArray())).ScaleToFit(500f, 5000f).SetBorder((Border)new SolidBorder(iText.Kernel.Colors.ColorConstants.BLACK, 4f));
+                                iText.Layout.Element.Image slideImage = new iText.Layout.Element.Image(ImageDataFactory.Create(memoryStream.ToArray())).ScaleToFit(500f, 5000f).SetBorder(new SolidBorder(iText.Kernel.Colors.ColorConstants.BLACK, 4f));
                                 document.Add(slideImage);
-                                document.Add((IBlockElement)new Paragraph("\n"));
+                                document.Add(new Paragraph("\n"));
                             }
                         }
                         // Each table starts on its own page, so a long drawing never shares a page
                         // with a table.
                         document.Add(new AreaBreak(AreaBreakType.NEXT_PAGE));
-                        document.Add((IBlockElement)new Paragraph("TABLA DE DIMENSIONES").SetFont((PdfFont)boldFont).SetFontSize(9f).SetTextAlignment(new TextAlignment?(TextAlignment.CENTER)));
-                        document.Add((IBlockElement)new Paragraph("\n"));
+                        document.Add(new Paragraph("TABLA DE DIMENSIONES").SetFont(boldFont).SetFontSize(9f).SetTextAlignment(TextAlignment.CENTER));
+                        document.Add(new Paragraph("\n"));
                         Table table1 = this.CreatePdfTableFromGrid(this.Camins, font, boldFont);
                         if (table1 != null)
                         {
-                            document.Add((IBlockElement)table1);
-                            document.Add((IBlockElement)new Paragraph("\n"));
+                            document.Add(table1);
+                            document.Add(new Paragraph("\n"));
                         }
                         else
-                            document.Add((IBlockElement)new Paragraph("No hay filas suficientes para la tabla de dimensiones."));
+                            document.Add(new Paragraph("No hay filas suficientes para la tabla de dimensiones."));
                         // The material line is printed even when the dimensions grid has no rows.
-                        document.Add((IBlockElement)new Paragraph("Material: " + Constantes.material_actual + " " + Constantes.gruix_material.ToString()).SetFont((PdfFont)font).SetFontSize(9f).SetTextAlignment(new TextAlignment?(TextAlignment.CENTER)));
+                        document.Add(new Paragraph("Material: " + Constantes.material_actual + " " + Constantes.gruix_material.ToString()).SetFont(font).SetFontSize(9f).SetTextAlignment(TextAlignment.CENTER));
                         document.Add(new AreaBreak(AreaBreakType.NEXT_PAGE));
-                        document.Add((IBlockElement)new Paragraph("TABLA DE PÉRDIDAS").SetFont((PdfFont)boldFont).SetFontSize(9f).SetTextAlignment(new TextAlignment?(TextAlignment.CENTER)));
-                        document.Add((IBlockElement)new Paragraph("\n"));
+                        document.Add(new Paragraph("TABLA DE PÉRDIDAS").SetFont(boldFont).SetFontSize(9f).SetTextAlignment(TextAlignment.CENTER));
+                        document.Add(new Paragraph("\n"));
                         Table table2 = this.CreatePdfTableFromGrid(this.Perdues, font, boldFont);
                         if (table2 != null)
                         {
-                            document.Add((IBlockElement)table2);
-                            document.Add((IBlockElement)new Paragraph("\n"));
+                            document.Add(table2);
+                            document.Add(new Paragraph("\n"));
                         }
                         else
-                            document.Add((IBlockElement)new Paragraph("No hay filas suficientes para la tabla de pérdidas."));
+                            document.Add(new Paragraph("No hay filas suficientes para la tabla de pérdidas."));
                         // Called after all content is added and before Close, while the PDF is
                         // still open for writing.
                         headerEventHandler.WriteTotal(pdf);
@@ -222,7 +222,7 @@ namespace Tortavel
             {
                 // Any failure, from creating the directory to launching the viewer, lands here; a
                 // partly written file may remain at the path.
-                int num = (int)MessageBox.Show("Error en la impresión.\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Error en la impresión.\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -393,26 +393,26 @@ namespace Tortavel
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(537, 230);
-            this.Controls.Add((Control)this.tbEmail);
-            this.Controls.Add((Control)this.lbEmail);
-            this.Controls.Add((Control)this.tbDireccion);
-            this.Controls.Add((Control)this.tbPoblacion);
-            this.Controls.Add((Control)this.tbCP);
-            this.Controls.Add((Control)this.tbReferente);
-            this.Controls.Add((Control)this.tbFax);
-            this.Controls.Add((Control)this.tbTelefono);
-            this.Controls.Add((Control)this.tbEmpresa);
-            this.Controls.Add((Control)this.btnCancelar);
-            this.Controls.Add((Control)this.btnImprimir);
-            this.Controls.Add((Control)this.btnBorrar);
-            this.Controls.Add((Control)this.lbCP);
-            this.Controls.Add((Control)this.lbFax);
-            this.Controls.Add((Control)this.lbReferente);
-            this.Controls.Add((Control)this.lbPoblacion);
-            this.Controls.Add((Control)this.lbDirección);
-            this.Controls.Add((Control)this.lbTelefono);
-            this.Controls.Add((Control)this.lbEmpresa);
-            this.Controls.Add((Control)this.lbDatos);
+            this.Controls.Add(this.tbEmail);
+            this.Controls.Add(this.lbEmail);
+            this.Controls.Add(this.tbDireccion);
+            this.Controls.Add(this.tbPoblacion);
+            this.Controls.Add(this.tbCP);
+            this.Controls.Add(this.tbReferente);
+            this.Controls.Add(this.tbFax);
+            this.Controls.Add(this.tbTelefono);
+            this.Controls.Add(this.tbEmpresa);
+            this.Controls.Add(this.btnCancelar);
+            this.Controls.Add(this.btnImprimir);
+            this.Controls.Add(this.btnBorrar);
+            this.Controls.Add(this.lbCP);
+            this.Controls.Add(this.lbFax);
+            this.Controls.Add(this.lbReferente);
+            this.Controls.Add(this.lbPoblacion);
+            this.Controls.Add(this.lbDirección);
+            this.Controls.Add(this.lbTelefono);
+            this.Controls.Add(this.lbEmpresa);
+            this.Controls.Add(this.lbDatos);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "ImprimeConducto";
             this.Text = "ImprimeConducto";
