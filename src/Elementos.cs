@@ -608,7 +608,7 @@ namespace Tortavel
                     for (i = 3; i <= 18; i++)
                     {
                         ModuloPublico.alt[i - 2] = i * 25.0 + 50.0;
-                        ModuloPublico.corr[i - 2] = 10.25 * Math.Pow((double)i, -0.4961);
+                        ModuloPublico.corr[i - 2] = 10.25 * Math.Pow(i, -0.4961);
                     }
                     ModuloPublico.alt[17] = -1.0;
                     break;

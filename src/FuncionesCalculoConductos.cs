@@ -362,7 +362,7 @@ namespace Tortavel
 
                 }
                 // perdua is reset just before this loop, so each path's sum starts at zero.
-                tot = (string)meuCell.Value.ToString(); // vuelve a leer el camino en la variable de lectura //
+                tot = meuCell.Value.ToString(); // vuelve a leer el camino en la variable de lectura //
 
                 // Recorre los tramos y suma sus pérdidas //
                 perdua = 0;
@@ -404,7 +404,7 @@ namespace Tortavel
 
                 // realiza el salto de línea en el camino si este es demasiado largo //
                 meuCell = MeuMall[0, row];
-                tot = (string)meuCell.Value.ToString();
+                tot = meuCell.Value.ToString();
                 // Example: a 40-character path gives 4040, above 3399, so it wraps; a 30-character
                 // path gives 3030 and is only indented.
                 if (((lon_maxima) * tot.Length) > (alt_maxima)) // Se va a saltar la línea si..//

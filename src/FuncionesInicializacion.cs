@@ -312,7 +312,7 @@ namespace Tortavel
 
             // Separar línies
             for (i = 1; i <= MeuMall.RowCount - 1; i++)
-                MeuMall.Rows[i].Height = Convert.ToInt32(25);
+                MeuMall.Rows[i].Height = 25;
 
             // This test uses >=, so a row count exactly equal to the number of rows that fit still
             // gets a scrollbar.

@@ -1018,9 +1018,9 @@ namespace Tortavel {
             // A negative j with no _longitud leaves longitud_real null. The VL and rejordif 0/3
             // paths then throw on .Value, while the diffuser paths never read it.
             int? longitud_real = (_longitud == null && j >= 0) ? (int)lon[j] : _longitud; // en general, qporvel solo usa junto a _altura y _longitud
-            float _RM_real = (_RM == null) ? (float)RM : (float)_RM.Value;
-            float _RM2_real = (_RM2 == null) ? (float)RM2 : (float)_RM2.Value;
-            double _RA_real = (_RA == null) ? RA : (double)_RA.Value;
+            float _RM_real = (_RM == null) ? (float)RM : _RM.Value;
+            float _RM2_real = (_RM2 == null) ? (float)RM2 : _RM2.Value;
+            double _RA_real = (_RA == null) ? RA : _RA.Value;
             if (VL) {
                 // For example, vel 10 on 0.04788 m² gives 10 · 0.04788 · 3600 ≈ 1724.
                 A = (altura_real - _RM2_real) * (longitud_real.Value - _RM_real) / 1000000 * _RA_real;
