@@ -176,7 +176,6 @@ namespace Tortavel
         /// </summary>
         private void btnAutoescalado_Click(object sender, EventArgs e)
         {
-            FuncionesGraficos FG = new FuncionesGraficos();
             if (FuncionesGraficos.miTabla.ultim_dibuixat != "")
             {
                 float x = 0;
@@ -279,7 +278,6 @@ namespace Tortavel
         /// </summary>
         private void btnMas_Click(object sender, EventArgs e)
         {
-            FuncionesGraficos FG = new FuncionesGraficos();
 
             if (FuncionesGraficos.miTabla.ultim_dibuixat != "")
             {
@@ -714,8 +712,6 @@ namespace Tortavel
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            FuncionesControl FCtr = new FuncionesControl();
-            FuncionesGraficos FG = new FuncionesGraficos();
 
             // The airflow box is refreshed on every tick, so it follows changes made by any
             // dialog.

@@ -277,10 +277,6 @@ namespace Tortavel
         {
             float maxLong = 0, minLong = 0, maxAlt = 0, minAlt = 0; //Las variables adS.Q_totales almacenarán los valores máximos 
             float factorAmpliador; //variable para almacenar el factor de ampliación
-            bool recuerdoAreaVibible = false; //indica si se debe recordar el area visible anterior para ajustar el factor
-            int longTramo;
-
-            longTramo = 160;
             //Se busca el factor de ampliación que se debe aplicar para que entre en pantalla sin sobrepasar los límites (sin rebasarse)
             factorAmpliador = FuncionesGraficos.buscarFactorAmpliador(ref maxLong, ref minLong, ref maxAlt, ref minAlt, dibujo.Width, dibujo.Height, Constantes.Marge_dibuix);
             //Se deforma el dibujo para que entre dentro del pictureBox
@@ -299,9 +295,6 @@ namespace Tortavel
         {
             float maxLong = 0, minLong = 0, maxAlt = 0, minAlt = 0; //Las variables adS.Q_totales almacenarán los valores máximos 
             float factorAmpliador; //variable para almacenar el factor de ampliación
-            int longTramo;
-
-            longTramo = 160;
             //Se busca el factor de ampliación que se debe aplicar para que entre en pantalla sin sobrepasar los límites (sin rebasarse)
             factorAmpliador = FuncionesGraficos.buscarFactorAmpliador(ref maxLong, ref minLong, ref maxAlt, ref minAlt, dibujo.Width, dibujo.Height, Constantes.Marge_dibuix);
 
@@ -877,7 +870,7 @@ namespace Tortavel
             //se reposiciona el ventilador
             Variables.scaleWidth = dibujo.Width;
             Variables.scaleHeight = dibujo.Height;
-            int tramo, elemento;
+            int tramo;
             float pX, pY;
             // Offset of the fan from the picture centre, kept so the fan sits at the same offset
             // from the centre of the scaled area. Example: a 1000-wide picture, fan at 101 and
@@ -986,7 +979,6 @@ namespace Tortavel
         public static string cambiarEscala(float escalax, float escalay, PictureBox dibujo)
         {
             ajustarEscala(escalax, escalay, dibujo.Width, dibujo.Height);
-            FuncionesControl funcionesControles = new FuncionesControl();
             return ("Escala: " + FuncionesControl.decimals(double.Parse(dibujo.Width.ToString()), 0, 0) + "x" + FuncionesControl.decimals(double.Parse(dibujo.Height.ToString()), 0, 0));
         }
 
@@ -2349,7 +2341,7 @@ namespace Tortavel
         /// </summary>
         public static void modificarRed(int tramoAModificar, int incluido, PictureBox dibujo, Graphics miGrafico)
         {
-            int i, ultimoINS, ultimo, x, eliminados = 0, suplemento_eliminados = 0, no_abandonados = 0, error_eliminados = 0, tramoSiguiente, getActiu, actu_actiu;
+            int i, ultimo, x, eliminados = 0, suplemento_eliminados = 0, no_abandonados = 0, error_eliminados = 0, tramoSiguiente, getActiu, actu_actiu;
 
             tramoSiguiente = 0; getActiu = 0; error_eliminados = 0;
 
@@ -2434,7 +2426,7 @@ namespace Tortavel
                             eliminados = eliminados + suplemento_eliminados;
                             actu_actiu = 1;
                             actu_actiu = FuncionesGraficos.miTabla.tramo[tramoAModificar].ult_deriv;
-                            int malaEstrella, quitarAdelante, quitarAtras;
+                            int malaEstrella, quitarAdelante;
                             malaEstrella = FuncionesGraficos.miTabla.tramo[tramoAModificar].ult_deriv - 1;
                             quitarAdelante = FuncionesGraficos.miTabla.tramo[tramoAModificar].ult_deriv - 2;
                             if (tramoAModificar == actu_actiu)
