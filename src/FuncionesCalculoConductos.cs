@@ -656,8 +656,8 @@ namespace Tortavel
             // message.
             switch (dimensio)
             {
-                case 4: { incrementa = Convert.ToSingle(Perdues_aux[TramMod].W); break; }//rectangular
-                case 5: { incrementa = Convert.ToSingle(Perdues_aux[TramMod].H); break; }//rectangular
+                case 4: { incrementa = Perdues_aux[TramMod].W; break; }//rectangular
+                case 5: { incrementa = Perdues_aux[TramMod].H; break; }//rectangular
                 default: { MessageBox.Show("Llamada incorrecta"); break; }
 
 
@@ -668,7 +668,7 @@ namespace Tortavel
                 // Dimensions_manuals De is only stored by Calcular_HW during automatic sizing. A
                 // section that never went through it has De 0, the solver returns 0, and the
                 // button does nothing.
-                nou_h = Arrodonir(Calc_W_HDe(incrementa + 25, Convert.ToSingle(Dimensions_manuals[TramMod].De)));
+                nou_h = Arrodonir(Calc_W_HDe(incrementa + 25, Dimensions_manuals[TramMod].De));
                 // Guards against a zero width from the solver or from rounding, which would leave
                 // the section with no area.
                 if (nou_h > 0)
@@ -827,16 +827,16 @@ namespace Tortavel
                 FuncionesCalculoConductos.Perdues_aux[fila].Q = FuncionesInicializacion.o_Q(MeuMall, fila);
                 // Section 1 is sized from the initial velocity: the round diameter that carries Q
                 // at v_ini.
-                FuncionesCalculoConductos.Perdues_aux[fila].De = FuncionesCalculoConductos.Calc_D_sup(FuncionesCalculoConductos.Calc_sup_Qv(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[fila].Q), Convert.ToSingle(Constantes.v_ini)));
+                FuncionesCalculoConductos.Perdues_aux[fila].De = FuncionesCalculoConductos.Calc_D_sup(FuncionesCalculoConductos.Calc_sup_Qv(FuncionesCalculoConductos.Perdues_aux[fila].Q, Convert.ToSingle(Constantes.v_ini)));
 
                 // For rectangular ducts the velocity is recomputed through a rectangle of height
                 // H_max whose width gives the same De. For circular ducts v_ini is used directly.
-                switch (Constantes.Conductes) { case 1: { FuncionesCalculoConductos.Perdues_aux[fila].V = FuncionesCalculoConductos.Calc_v_Qsup(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[fila].Q), Convert.ToSingle(Constantes.H_max * FuncionesCalculoConductos.Calc_W_HDe(Convert.ToSingle(Constantes.H_max), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[fila].De)))); break; } // cuadrado //
+                switch (Constantes.Conductes) { case 1: { FuncionesCalculoConductos.Perdues_aux[fila].V = FuncionesCalculoConductos.Calc_v_Qsup(FuncionesCalculoConductos.Perdues_aux[fila].Q, Convert.ToSingle(Constantes.H_max * FuncionesCalculoConductos.Calc_W_HDe(Convert.ToSingle(Constantes.H_max), FuncionesCalculoConductos.Perdues_aux[fila].De))); break; } // cuadrado //
                                                  case 2: { FuncionesCalculoConductos.Perdues_aux[fila].V = Convert.ToSingle(Constantes.v_ini); break; } } // circular//
 
                 // Records the theoretical area before Calcular_Tram rounds the section to real
                 // dimensions.
-                FuncionesCalculoConductos.Perdues_aux[fila].SupTeorica = FuncionesCalculoConductos.Calc_sup_Qv(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[fila].Q), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[fila].V));
+                FuncionesCalculoConductos.Perdues_aux[fila].SupTeorica = FuncionesCalculoConductos.Calc_sup_Qv(FuncionesCalculoConductos.Perdues_aux[fila].Q, FuncionesCalculoConductos.Perdues_aux[fila].V);
                 Calcular_Tram(MeuMall, fila);
                 // Sets the loop start to 2 so section 1 is not sized a second time.
                 Tram_inicial = 2;
@@ -856,7 +856,7 @@ namespace Tortavel
                 switch (Constantes.Metode_de_Calcul) { case 1: { Calcular_per_pressio_constant(MeuMall, n); break; }
                                                   case 2: { Calcular_per_recuperacio_estatica(MeuMall, n); break; } }
                 // The theoretical area is the circle of the sized De, taken before rounding.
-                FuncionesCalculoConductos.Perdues_aux[n].SupTeorica = FuncionesCalculoConductos.Calc_sup_D(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[n].De));
+                FuncionesCalculoConductos.Perdues_aux[n].SupTeorica = FuncionesCalculoConductos.Calc_sup_D(FuncionesCalculoConductos.Perdues_aux[n].De);
                 // Calcular_Tram replaces V, De, ve, Re, f and PL with values for the rounded real
                 // dimensions.
                 Calcular_Tram(MeuMall, n);
@@ -888,7 +888,7 @@ namespace Tortavel
             {
                 for (n = 2; n <= FuncionesGraficos.miTabla.numTramos; n++)
                 {
-                    FuncionesCalculoConductos.Perdues_aux[n].RS = -FuncionesCalculoConductos.DP12(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[n].anterior].ve), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[n].ve), Convert.ToSingle(Constantes.frp), Convert.ToSingle(Constantes.dens));
+                    FuncionesCalculoConductos.Perdues_aux[n].RS = -FuncionesCalculoConductos.DP12(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[n].anterior].ve, FuncionesCalculoConductos.Perdues_aux[n].ve, Convert.ToSingle(Constantes.frp), Convert.ToSingle(Constantes.dens));
                 }
             }
 
@@ -1339,19 +1339,19 @@ namespace Tortavel
             FuncionesCalculoConductos.Perdues_aux[tram].De = FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].De; // Inicio desde el DIÁMETRO del tramo anterior para agilizar el cálculo en tiempo de ejecución. //
             // First step size is a tenth of the starting diameter.
             dd = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De * 0.1); // para ir reduciendo d_d dividiendo entre 10 en cada interación //
-            float Daux = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De);
+            float Daux = FuncionesCalculoConductos.Perdues_aux[tram].De;
             // The upstream equivalent velocity stays fixed during the search; only this section's
             // velocity changes with De.
-            a = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].ve);
+            a = FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].ve;
             do
             {
-                FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.Calc_v_Qsup(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].Q), FuncionesCalculoConductos.Calc_sup_D(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De)));
-                FuncionesCalculoConductos.Perdues_aux[tram].Re = FuncionesCalculoConductos.Reynolds(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(Constantes.dens), Convert.ToSingle(Constantes.visc));
-                FuncionesCalculoConductos.Perdues_aux[tram].f = FuncionesCalculoConductos.Friction(Convert.ToSingle(Constantes.rug), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].Re));
-                FuncionesCalculoConductos.Perdues_aux[tram].PL = FuncionesCalculoConductos.PerduaLineal(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].f), Convert.ToSingle(Constantes.dens));
+                FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.Calc_v_Qsup(FuncionesCalculoConductos.Perdues_aux[tram].Q, FuncionesCalculoConductos.Calc_sup_D(FuncionesCalculoConductos.Perdues_aux[tram].De));
+                FuncionesCalculoConductos.Perdues_aux[tram].Re = FuncionesCalculoConductos.Reynolds(FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].ve, Convert.ToSingle(Constantes.dens), Convert.ToSingle(Constantes.visc));
+                FuncionesCalculoConductos.Perdues_aux[tram].f = FuncionesCalculoConductos.Friction(Convert.ToSingle(Constantes.rug), FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].Re);
+                FuncionesCalculoConductos.Perdues_aux[tram].PL = FuncionesCalculoConductos.PerduaLineal(FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].ve, FuncionesCalculoConductos.Perdues_aux[tram].f, Convert.ToSingle(Constantes.dens));
                 // Regain from velocity a to the current ve; negative when this section is faster
                 // than the upstream one.
-                DPr = FuncionesCalculoConductos.DP12(a, Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(Constantes.frp), Convert.ToSingle(Constantes.dens));
+                DPr = FuncionesCalculoConductos.DP12(a, FuncionesCalculoConductos.Perdues_aux[tram].ve, Convert.ToSingle(Constantes.frp), Convert.ToSingle(Constantes.dens));
                 // Friction over the whole section, not per metre.
                 DPc = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].PL * FuncionesCalculoConductos.Perdues_aux[tram].L);
                 // While h is still 1, a deficit doubles De and resets the step without counting a
@@ -1360,17 +1360,17 @@ namespace Tortavel
                 {
                     FuncionesCalculoConductos.Perdues_aux[tram].De = 2 * FuncionesCalculoConductos.Perdues_aux[tram].De;
                     dd = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De * 0.1); // restauramos dd al valor inicial //
-                    Daux = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De);
+                    Daux = FuncionesCalculoConductos.Perdues_aux[tram].De;
                 }
                 else
                 {
                     // A deficit after the bracketing phase means the last step went too far. The
                     // step shrinks tenfold, De goes back to the last value saved in Daux, and
                     // every derived value and both pressures are recomputed for it.
-                    if ((DPr - DPc) < 0) { dd = Convert.ToSingle(dd * 0.1); FuncionesCalculoConductos.Perdues_aux[tram].De = Daux; FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.Calc_v_Qsup(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].Q), FuncionesCalculoConductos.Calc_sup_D(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De))); FuncionesCalculoConductos.Perdues_aux[tram].Re = FuncionesCalculoConductos.Reynolds(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(Constantes.dens), Convert.ToSingle(Constantes.visc)); FuncionesCalculoConductos.Perdues_aux[tram].f = FuncionesCalculoConductos.Friction(Convert.ToSingle(Constantes.rug), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].Re)); FuncionesCalculoConductos.Perdues_aux[tram].PL = FuncionesCalculoConductos.PerduaLineal(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].f), Convert.ToSingle(Constantes.dens)); DPr = FuncionesCalculoConductos.DP12(a, Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(Constantes.frp), Convert.ToSingle(Constantes.dens)); DPc = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].PL) * Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].L); }
+                    if ((DPr - DPc) < 0) { dd = Convert.ToSingle(dd * 0.1); FuncionesCalculoConductos.Perdues_aux[tram].De = Daux; FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.Calc_v_Qsup(FuncionesCalculoConductos.Perdues_aux[tram].Q, FuncionesCalculoConductos.Calc_sup_D(FuncionesCalculoConductos.Perdues_aux[tram].De)); FuncionesCalculoConductos.Perdues_aux[tram].Re = FuncionesCalculoConductos.Reynolds(FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].ve, Convert.ToSingle(Constantes.dens), Convert.ToSingle(Constantes.visc)); FuncionesCalculoConductos.Perdues_aux[tram].f = FuncionesCalculoConductos.Friction(Convert.ToSingle(Constantes.rug), FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].Re); FuncionesCalculoConductos.Perdues_aux[tram].PL = FuncionesCalculoConductos.PerduaLineal(FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].ve, FuncionesCalculoConductos.Perdues_aux[tram].f, Convert.ToSingle(Constantes.dens)); DPr = FuncionesCalculoConductos.DP12(a, FuncionesCalculoConductos.Perdues_aux[tram].ve, Convert.ToSingle(Constantes.frp), Convert.ToSingle(Constantes.dens)); DPc = FuncionesCalculoConductos.Perdues_aux[tram].PL * FuncionesCalculoConductos.Perdues_aux[tram].L; }
 
                     // Daux saves the diameter just evaluated as the fallback for an overshoot.
-                    Daux = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De);
+                    Daux = FuncionesCalculoConductos.Perdues_aux[tram].De;
                     // Every counted pass narrows the diameter by the current step.
                     FuncionesCalculoConductos.Perdues_aux[tram].De = FuncionesCalculoConductos.Perdues_aux[tram].De - dd;
                     h++;
@@ -1410,20 +1410,20 @@ namespace Tortavel
 
             // v1 solves loss equation and flow equation together: from PL = 1000 f ρ v² / (2D) and
             // D = √(4Q / (3600 π v)), v⁵ = 16 Q PL² / (3600 π f² ρ²).
-            FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.v1(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].PL), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].Q), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].f), Convert.ToSingle(Constantes.dens));
+            FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.v1(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].PL, FuncionesCalculoConductos.Perdues_aux[tram].Q, FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].f, Convert.ToSingle(Constantes.dens));
             // De1 is the loss equation solved for the diameter in mm at that velocity.
-            FuncionesCalculoConductos.Perdues_aux[tram].De = FuncionesCalculoConductos.De1(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].PL), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].f), Convert.ToSingle(Constantes.dens));
+            FuncionesCalculoConductos.Perdues_aux[tram].De = FuncionesCalculoConductos.De1(FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].PL, FuncionesCalculoConductos.Perdues_aux[tram].ve, FuncionesCalculoConductos.Perdues_aux[FuncionesGraficos.resumen[tram].anterior].f, Convert.ToSingle(Constantes.dens));
             num_iteracion = 1;
             // Each pass refreshes Reynolds and f for the current diameter, then recomputes
             // velocity and diameter with the new f; per_aux keeps the previous diameter for the
             // convergence test.
             do
             {
-                per_aux = Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De);
-                FuncionesCalculoConductos.Perdues_aux[tram].Re = FuncionesCalculoConductos.Reynolds(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(Constantes.dens), Convert.ToSingle(Constantes.visc));
-                FuncionesCalculoConductos.Perdues_aux[tram].f = FuncionesCalculoConductos.Friction(Convert.ToSingle(Constantes.rug), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].De), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].Re));
-                FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.v1(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[1].PL), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].Q), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].f), Convert.ToSingle(Constantes.dens));
-                FuncionesCalculoConductos.Perdues_aux[tram].De = FuncionesCalculoConductos.De1(Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[1].PL), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].ve), Convert.ToSingle(FuncionesCalculoConductos.Perdues_aux[tram].f), Convert.ToSingle(Constantes.dens));
+                per_aux = FuncionesCalculoConductos.Perdues_aux[tram].De;
+                FuncionesCalculoConductos.Perdues_aux[tram].Re = FuncionesCalculoConductos.Reynolds(FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].ve, Convert.ToSingle(Constantes.dens), Convert.ToSingle(Constantes.visc));
+                FuncionesCalculoConductos.Perdues_aux[tram].f = FuncionesCalculoConductos.Friction(Convert.ToSingle(Constantes.rug), FuncionesCalculoConductos.Perdues_aux[tram].De, FuncionesCalculoConductos.Perdues_aux[tram].Re);
+                FuncionesCalculoConductos.Perdues_aux[tram].ve = FuncionesCalculoConductos.v1(FuncionesCalculoConductos.Perdues_aux[1].PL, FuncionesCalculoConductos.Perdues_aux[tram].Q, FuncionesCalculoConductos.Perdues_aux[tram].f, Convert.ToSingle(Constantes.dens));
+                FuncionesCalculoConductos.Perdues_aux[tram].De = FuncionesCalculoConductos.De1(FuncionesCalculoConductos.Perdues_aux[1].PL, FuncionesCalculoConductos.Perdues_aux[tram].ve, FuncionesCalculoConductos.Perdues_aux[tram].f, Convert.ToSingle(Constantes.dens));
                 num_iteracion = num_iteracion + 1;
             } while (!((Math.Abs(per_aux - FuncionesCalculoConductos.Perdues_aux[tram].De) < Constantes.precisio)) && (num_iteracion <= 20));
 

@@ -317,7 +317,7 @@ namespace Tortavel
             Image img = pbDibujo.Image;
             //Crear datos de visión de vuelo
             Rectangle flyDes = new Rectangle(0, 0, pbDibujo.Width, pbDibujo.Height);
-            Rectangle flySrc = new Rectangle(Convert.ToInt32(miTabla.tramo[1].X/2), 0, pbDibujo.Width, pbDibujo.Height);
+            Rectangle flySrc = new Rectangle(miTabla.tramo[1].X/2, 0, pbDibujo.Width, pbDibujo.Height);
 
             // The new bitmap takes the control's size, not the old image's size.
             Bitmap bm_ShortCut = new Bitmap(pbDibujo.Width, pbDibujo.Height);
@@ -919,8 +919,8 @@ namespace Tortavel
             {
                 // The parent's last element is its branch or diffuser, whose re-laid X,Y is the
                 // end of the tub before it, and that is where the child starts.
-                miTabla.tramo[tramo].X = Convert.ToInt32(miTabla.tramo[miTabla.tramo[tramo].Tram_ant].elm[miTabla.tramo[miTabla.tramo[tramo].Tram_ant].num_elm].X);
-                miTabla.tramo[tramo].Y = Convert.ToInt32(miTabla.tramo[miTabla.tramo[tramo].Tram_ant].elm[miTabla.tramo[miTabla.tramo[tramo].Tram_ant].num_elm].Y);
+                miTabla.tramo[tramo].X = miTabla.tramo[miTabla.tramo[tramo].Tram_ant].elm[miTabla.tramo[miTabla.tramo[tramo].Tram_ant].num_elm].X;
+                miTabla.tramo[tramo].Y = miTabla.tramo[miTabla.tramo[tramo].Tram_ant].elm[miTabla.tramo[miTabla.tramo[tramo].Tram_ant].num_elm].Y;
                 if (miTabla.tramo[tramo].num_elm > 0)
                 {
                     miTabla.tramo[tramo].elm[1].X = miTabla.tramo[tramo].X;
@@ -1199,22 +1199,22 @@ namespace Tortavel
             else
             {
                 //si se trata de x negativo o superior a width
-                if (((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs)))) < 0)
+                if (((miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs)))) < 0)
                 {
-                    scrollx = Convert.ToSingle(Math.Abs((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs)))) + tolerancia);
+                    scrollx = Convert.ToSingle(Math.Abs((miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs)))) + tolerancia);
                 }
-                if ((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs))) > (dibujo.Width))
+                if ((miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs))) > (dibujo.Width))
                 {
-                    scrollx = Convert.ToSingle(-((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs)) - dibujo.Width + tolerancia)));
+                    scrollx = Convert.ToSingle(-((miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].X + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.cosD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs)) - dibujo.Width + tolerancia)));
                 }
                 //si se trata de y negativo o superior a height
-                if ((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs))) < 0)
+                if ((miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs))) < 0)
                 {
-                    scrolly = Convert.ToSingle(Math.Abs(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs))) + tolerancia);
+                    scrolly = Convert.ToSingle(Math.Abs(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs))) + tolerancia);
                 }
-                if ((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs))) > (dibujo.Height))
+                if ((miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs))) > (dibujo.Height))
                 {
-                    scrolly = Convert.ToSingle( -((miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[Convert.ToInt32(miTabla.tramo[miTramo].num_elm)].angle_abs)) - dibujo.Height + tolerancia)));
+                    scrolly = Convert.ToSingle( -((miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Y + (miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].Magnitud * FuncionesMatematicas.sinD(miTabla.tramo[miTramo].elm[miTabla.tramo[miTramo].num_elm].angle_abs)) - dibujo.Height + tolerancia)));
                 }
             }
             // When both offsets are 0 the point is inside the picture and nothing is redrawn.
@@ -1440,8 +1440,8 @@ namespace Tortavel
             y = Convert.ToSingle(origeny + y - 2 * dist * FuncionesMatematicas.sinD(angulo) + (dist / 2) * FuncionesMatematicas.cosD(angulo));
 
             Pen miPlm = new Pen(Color.Black, 3);
-            float vx = Convert.ToSingle(x);
-            float vy = Convert.ToSingle(y);
+            float vx = x;
+            float vy = y;
             float vwidth = Convert.ToSingle(dist + 25);
             float vheight = Convert.ToSingle(dist + 25);
             float vstartangle = Convert.ToSingle(FuncionesMatematicas.vueltaEntera(Math.Abs(FuncionesMatematicas.anguloNegativo(angulo))) + ((Constantes.pi / 2)));
