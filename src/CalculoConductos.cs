@@ -725,7 +725,7 @@ namespace Tortavel
                     this.timer1.Enabled = false;
 
                     //ajustar como el autoescalado
-                    FuncionesGraficos.ajusteision(pbDibujo, 0, 0, miGrafico);
+                    FuncionesGraficos.ajustarDibujoAlVentilador(pbDibujo, 0, 0, miGrafico);
                     
                     //botones visibles o no
                     btnDeshacer.Enabled = true;

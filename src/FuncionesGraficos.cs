@@ -291,7 +291,7 @@ namespace Tortavel
         /// horizontal position Constantes.LongitudDelVentilador * 100 and at half the picture
         /// height, repainting with a zero origin. Returns the scale text from deformarDibujo.
         /// </summary>
-        public static string ajusteision(PictureBox dibujo, float origenx, float origeny, Graphics miGrafico)
+        public static string ajustarDibujoAlVentilador(PictureBox dibujo, float origenx, float origeny, Graphics miGrafico)
         {
             float maxLong = 0, minLong = 0, maxAlt = 0, minAlt = 0; //Las variables adS.Q_totales almacenarán los valores máximos 
             float factorAmpliador; //variable para almacenar el factor de ampliación
