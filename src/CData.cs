@@ -89,8 +89,8 @@ namespace Tortavel
             Caudal = caudal;
         }
 
-        public XData(string name, double velocidad, double presion, double? alcalnce, double? ruido) 
-            : base (velocidad, presion, alcalnce, ruido)
+        public XData(string name, double velocidad, double presion, double? alcance, double? ruido) 
+            : base (velocidad, presion, alcance, ruido)
         {
             NombreBase = name;
         }
