@@ -95,7 +95,7 @@ namespace Tortavel.Models
 
             // For Name DROT this yields nomprec "DROT 14", "DROT 16" and "DROT 24", and image
             // paths ending in d-DROT14-f.jpg, d-DROT16-f.jpg and d-DROT24-f.jpg.
-            Sizes = new int[] { 14, ID_DROT, 24 };
+            Sizes = new int[] { 14, 16, 24 };
             SetImages(Name);
             // The scheme image is the same DROT-E file for both DROT and DROT-E.
             ImageSchemeNames.Add(Path.Combine(Constantes.PathImages, "d-DROT-E.jpg"));
