@@ -16,7 +16,6 @@ using iText.Kernel.Geom;
 using iText.Kernel.Pdf;
 using iText.Kernel.Pdf.Canvas;
 using iText.Kernel.Pdf.Xobject;
-using iText.Kernel.Pdf.Annot;
 using iText.Layout;
 using iText.Layout.Borders;
 using iText.Layout.Element;

@@ -162,12 +162,3 @@ namespace iText.Kernel.Pdf.Xobject
         }
     }
 }
-
-namespace iText.Kernel.Pdf.Annot
-{
-    // The characteristic sheet imports this namespace but uses nothing from it; this keeps the
-    // namespace present without adding any annotation type.
-    internal static class AnotacionesNoUsadas
-    {
-    }
-}
