@@ -35,8 +35,8 @@ namespace Tortavel
         private ExcelPackage mResultsXls;
 
         /// <summary>
-        /// Row that the next result or error line goes to; WriteHeader sets it to 3 when it adds a
-        /// sheet, and each writer advances it by one.
+        /// Row that the next result or error line goes to; GetCheckWorksheet sets it below the last
+        /// row of the sheet it turns to (3 for a new sheet), and each writer advances it by one.
         /// </summary>
         protected int mLastResultRow;
 
@@ -247,13 +247,15 @@ namespace Tortavel
         }
         /// <summary>
         /// Returns the results sheet for typeName, calling WriteHeader first when the type differs
-        /// from the previous call.
+        /// from the previous call; the next row is then the one below that sheet's last row, so a
+        /// type that comes back goes on after its own rows.
         /// </summary>
         protected ExcelWorksheet GetCheckWorksheet(string typeName)
         {
             if (_lastTypeName != typeName)
             {
                 WriteHeader(typeName);
+                mLastResultRow = mResultsXls.Workbook.Worksheets[typeName].Dimension.End.Row + 1;
             }
             _lastTypeName = typeName;
             return mResultsXls.Workbook.Worksheets[typeName];
@@ -526,7 +528,7 @@ namespace Tortavel
             int step = !xd.IsDifusor ? 4 : 5;
 
             // Bucle
-            while (row < SelectedSheet.Dimension.Rows)
+            while (row < SelectedSheet.Dimension.End.Row)
             {
                 if (SelectedSheet.Cells[row, xd.Caudal.Column].Value != null)
                 {
@@ -545,7 +547,7 @@ namespace Tortavel
         /// </summary>
         private void ExtractXDataForCaudal(XModeloInfo xd, System.IFormatProvider provider, int r, int caudal, int? _columnEnd = default)
         {
-            int columnEnd = _columnEnd ?? SelectedSheet.Dimension.Columns;
+            int columnEnd = _columnEnd ?? SelectedSheet.Dimension.End.Column + 1;
             double? grades = null;
             bool hasGrades = false;
             int? lastLongitud = null;
@@ -834,7 +836,7 @@ namespace Tortavel
                             if (rangeStr != null)
                             {
                                 var strLineas = rangeStr.Value.ToString();
-                                var idxLinea = strLineas.IndexOf(" LÍNEA");
+                                var idxLinea = strLineas.ToUpper().IndexOf(" LÍNEA");
                                 var strLinea = strLineas.Substring(0, idxLinea);
                                 coord.Lineas = byte.Parse(strLinea.Substring(strLinea.LastIndexOf(" ") + 1));
                                 // Keeps a table only when its line count fits the model: 2 for a
@@ -875,19 +877,19 @@ namespace Tortavel
         }
 
         /// <summary>
-        /// Extracts every block in mCoordData. With no bound passed, the first block's bound is set
-        /// to the next block's CAUDAL column and is kept for later blocks. With a single block the
-        /// bound stays null, and reading runs to the sheet's column count.
+        /// Extracts every block in mCoordData. With no bound passed, each block's bound is the next
+        /// block's CAUDAL column, and the last block reads to the sheet's last column.
         /// </summary>
         private void ExtractDataToCoordData(int? columnEnd = default)
         {
             for (int idx = 0; idx < mCoordData.Count; idx++)
             {
-                if (columnEnd == default && idx < mCoordData.Count - 1)
+                int? end = columnEnd;
+                if (end == default && idx < mCoordData.Count - 1)
                 {
-                    columnEnd = mCoordData[idx + 1].Caudal.Column;
+                    end = mCoordData[idx + 1].Caudal.Column;
                 }
-                ExtractXData(mCoordData[idx], columnEnd);
+                ExtractXData(mCoordData[idx], end);
             }
         }
 
@@ -914,9 +916,9 @@ namespace Tortavel
             // Defaults to SelectedSheet, so Prepare's calls search the sheet chosen by FindModel.
             var ws = sheet ?? SelectedSheet;
             var list = new List<XCoordenate>();
-            for (int r = 1; r < ws.Dimension.Rows; r++)
+            for (int r = 1; r <= (ws.Dimension?.End.Row ?? 0); r++)
             {
-                for (int c = 1; c < ws.Dimension.Columns; c++)
+                for (int c = 1; c <= ws.Dimension.End.Column; c++)
                 {
                     // Matching is by case-insensitive substring, so a longer label containing the
                     // text also counts.

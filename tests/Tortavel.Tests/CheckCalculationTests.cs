@@ -12,8 +12,9 @@ namespace Tortavel.Tests
 {
     /// <summary>
     /// The calculation check (CheckCalculation) over two workbooks made here from the program's own
-    /// values: a grille (RLC-LM, one velocity wrong), a diffuser (DS), an outlet of 1 and 2 lines
-    /// (BIR, BIR-DBL), a damper sheet with no table (CLD) and a model the program lacks (RX-50).
+    /// values: a grille (RLC-LM, one velocity wrong), a diffuser in two tables side by side (DS), an
+    /// outlet of 1 and 2 lines (BIR, BIR-DBL), a damper sheet with no table (CLD), a model the
+    /// program lacks (RX-50) and an empty sheet. Each table reaches the sheet's last column.
     /// </summary>
     public class CheckCalculationTests
     {
@@ -60,34 +61,36 @@ namespace Tortavel.Tests
                     }
                 }
                 ws.Cells[9, 4].Value = (double)ws.Cells[9, 4].Value * 1.3;
-                ws.Cells[17, 7].Value = "fin";
                 ws = p.Workbook.Worksheets.Add("RX-50");
                 ws.Cells[1, 1].Value = "RX-50"; ws.Cells[2, 2].Value = "-";
+                p.Workbook.Worksheets.Add("Vacía");
                 p.SaveAs(new FileInfo(Path.Combine(carpeta, "rejillas.xlsx")));
             }
             using (var p = new ExcelPackage())
             {
-                // Difusor: un tamaño (nomprec) por columna, nombrado bajo MODELO.
+                // Difusor: un tamaño (nomprec) por columna, nombrado bajo MODELO, en dos tablas lado a lado.
                 var ws = p.Workbook.Worksheets.Add("DS");
-                ws.Cells[1, 2].Value = "MODELO"; ws.Cells[2, 1].Value = "CAUDAL"; ws.Cells[2, 2].Value = "DATOS";
-                for (int c = 3; c <= 5; c++)
+                for (int c0 = 1; c0 <= 6; c0 += 5)
                 {
-                    ws.Cells[2, c].Value = new[] { "6''", "8''", "10''" }[c - 3];
-                    for (int r = 4, q = 300; r < 14; r += 5, q += 200)
+                    ws.Cells[1, c0 + 1].Value = "MODELO"; ws.Cells[2, c0].Value = "CAUDAL"; ws.Cells[2, c0 + 1].Value = "DATOS";
+                    for (int c = c0 + 2; c <= c0 + 4; c++)
                     {
-                        ws.Cells[r, 1].Value = q;
-                        for (int i = 0; i < 5; i++) ws.Cells[r + i, 2].Value = EtiquetasDifusor[i];
-                        using (var d = Antiguo("DS", q, c - 3))
-                            Valores(ws, r, c, d.Velocidad, d.Presion, d.Alcance.Value, d.AlcanceMaximo, d.Ruido);
+                        ws.Cells[2, c].Value = new[] { "6''", "8''", "10''" }[c - c0 - 2];
+                        for (int r = 4, q = 300 + 80 * (c0 - 1); r < 14; r += 5, q += 200)
+                        {
+                            ws.Cells[r, c0].Value = q;
+                            for (int i = 0; i < 5; i++) ws.Cells[r + i, c0 + 1].Value = EtiquetasDifusor[i];
+                            using (var d = Antiguo("DS", q, c - c0 - 2))
+                                Valores(ws, r, c, d.Velocidad, d.Presion, d.Alcance.Value, d.AlcanceMaximo, d.Ruido);
+                        }
                     }
                 }
-                ws.Cells[14, 6].Value = "fin";
                 // Bocas: una tabla de 1 línea y otra de 2 líneas, con las toberas por línea.
                 ws = p.Workbook.Worksheets.Add("BIR");
                 for (int b = 0; b < 2; b++)
                 {
                     int c0 = 1 + 5 * b;
-                    ws.Cells[1, c0 + 1].Value = b == 0 ? "TOBERAS EN 1 LÍNEA" : "TOBERAS EN 2 LÍNEAS";
+                    ws.Cells[1, c0 + 1].Value = b == 0 ? "Toberas en 1 línea" : "TOBERAS EN 2 LÍNEAS";
                     ws.Cells[2, c0 + 1].Value = "BOCAS"; ws.Cells[3, c0].Value = "CAUDAL"; ws.Cells[3, c0 + 1].Value = "DATOS";
                     for (int t = 2; t <= 4; t++)
                     {
@@ -101,7 +104,6 @@ namespace Tortavel.Tests
                         }
                     }
                 }
-                ws.Cells[12, 11].Value = "fin";
                 ws = p.Workbook.Worksheets.Add("CLD");
                 ws.Cells[1, 1].Value = "CAUDAL"; ws.Cells[2, 2].Value = "DATOS";
                 p.SaveAs(new FileInfo(Path.Combine(carpeta, "difusores.xlsx")));
@@ -138,12 +140,13 @@ namespace Tortavel.Tests
                         return string.Join(" ", new[] { ws.Cells[r, 1].Text, ws.Cells[r, 3].Text, ws.Cells[r, 4].Text, ws.Cells[r, 6].Text, ws.Cells[r, 1].Style.Font.Color.Rgb, ws.Cells[r, 13].Text }.Where(t => !string.IsNullOrEmpty(t)));
                     }
                     Assert.Equal("RLC-LM 12 11 92% FFFF8C00", Fila("Rejilla", "RLC-LM"));
-                    Assert.Equal("DS 6 6 100% FF008000", Fila("Difusor", "DS"));
+                    Assert.Equal("DS 12 12 100% FF008000", Fila("Difusor", "DS"));
                     Assert.Equal("BIR 6 6 100% FF008000", Fila("Boca", "BIR"));
                     Assert.Equal("BIR 6 6 100% FF008000", Fila("Boca", "BIR-DBL"));
                     Assert.Equal("NoENC Ecuaciones no encontradas", Fila("Rejilla", "RLC-LM-B"));
                     Assert.Equal("CLD Error leyendo excel", Fila("Compuerta", "CLD"));
                     Assert.Equal("NoENC No implementado en la App", Fila("Otros", "RX-50"));
+                    Assert.Equal("NoENC No implementado en la App", Fila("Otros", "Vacía"));
                 }
                 ajustes["pathCalculos"] = carpeta + "-no";
                 using (var main = new MDIform1())
@@ -158,10 +161,25 @@ namespace Tortavel.Tests
             }
         }
 
+        /// <summary>Un tipo que vuelve sigue bajo sus propias filas, sin huecos.</summary>
+        [Fact]
+        public void UnTipoQueVuelveSigueBajoSusFilas()
+        {
+            string fichero = Carpeta() + ".xlsx";
+            var check = new CheckCalculation();
+            Assert.True(check.Create(fichero));
+            foreach (var (tipo, modelo) in new[] { ("Rejilla", "A1"), ("Difusor", "B1"), ("Difusor", "B2"), ("Rejilla", "A2") })
+                check.WriteErrorNotFound(tipo, modelo);
+            check.SaveResults(fichero);
+            using (var p = new ExcelPackage(new FileInfo(fichero)))
+                Assert.Equal("A1 A2", p.Workbook.Worksheets["Rejilla"].Cells["B3"].Text + " " + p.Workbook.Worksheets["Rejilla"].Cells["B4"].Text);
+            File.Delete(fichero);
+        }
+
         /// <summary>Prepare lee cada disposición (rejilla, difusor, bocas de 1 y 2 líneas) en DataList.</summary>
         [Theory]
         [InlineData("RLC-LM", "RLC-LM 100x500", 12, 5, 3)]
-        [InlineData("DS", "DS 6''", 6, 4, 3)]
+        [InlineData("DS", "DS 6''", 12, 4, 3)]
         [InlineData("BIR", "BIR 2 - 1 líneas", 6, 4, 3)]
         [InlineData("BIR-DBL", "BIR 2 - 2 líneas", 6, 4, 8)]
         public void PrepareLeeLaHoja(string modelo, string primero, int filas, int fila, int columna)
