@@ -94,7 +94,7 @@ namespace Tortavel
                     // - Filtra el caracter "-", nomes hi pot haver, com a molt, un a la cadena
                     if (filtre == 1 || filtre == 3) {
                         ASCII = codi_tecla;
-                        for (int i = 1; i <= cadena.Length; i++) {
+                        for (int i = 0; i < cadena.Length; i++) {
                             if (cadena.Substring(i, 1) == "-") ASCII = 0;
                         }
                     }
@@ -172,11 +172,11 @@ namespace Tortavel
                 case 45:
 
                     if (filtre == 1 || filtre == 3) {
-                        if (cadena.Substring(1, 1) != "-") {
+                        if (!cadena.StartsWith("-")) {
                             cadena = "-" + cadena;
                         }
-                        else if (cadena.Substring(1, 1) == "-") {
-                            cadena = cadena.Substring(2, cadena.Length);
+                        else if (cadena.StartsWith("-")) {
+                            cadena = cadena.Substring(1, cadena.Length - 1);
                         }
                     }
                     break;
@@ -237,8 +237,8 @@ namespace Tortavel
 
                 default:
                     // - Treu la coma si esta al final de la cadena
-                    if (cadena.Substring(cadena.Length - 1, 1).Equals(((char)separadorDecimal))) {
-                        cadena = cadena.Substring(1, cadena.Length - 1);
+                    if (cadena.Substring(cadena.Length - 1, 1).Equals(((char)separadorDecimal).ToString())) {
+                        cadena = cadena.Substring(0, cadena.Length - 1);
                     }
                     break;
             }
@@ -271,7 +271,7 @@ namespace Tortavel
             // - Converteix els signes de punt i coma al separador decimal
             string cadena = tb1.Text;
             string cadena2 = "";
-            for (int i = 1; i <= cadena.Length - 1; i++) {
+            for (int i = 0; i <= cadena.Length - 1; i++) {
                 if (cadena.Substring(i, 1).Equals(",") || cadena.Substring(i, 1).Equals(".")) {
                     cadena2 = cadena2 + (char)separadorDecimal;
                 }
@@ -283,8 +283,8 @@ namespace Tortavel
             cadena2 = "";
             Boolean parsable;
             // - Elimina els altres separadors decimals; nomes queda el primer que aparegui
-            for (int i = 1; i <= cadena.Length; i++) {
-                if (cadena.Substring(i, 1).Equals((char)separadorDecimal)) {
+            for (int i = 0; i < cadena.Length; i++) {
+                if (cadena.Substring(i, 1).Equals(((char)separadorDecimal).ToString())) {
                     parsable = true;
                     try {
                         double.Parse(cadena2);
@@ -307,33 +307,33 @@ namespace Tortavel
             cadena2 = "";
 
             // - Gestio del signe -, si hi ha mes d'un s'elimina, excepte darrere d'una E
-            for (int i = 1; i <= cadena.Length; i++) {
+            for (int i = 0; i < cadena.Length; i++) {
                 if (cadena.Substring(i, 1).Equals("-")) {
                     parsable = true;
                     try {
-                        double.Parse(cadena.Substring(1, 1));
+                        double.Parse(cadena.Substring(0, 1));
                     }
                     catch {
                         parsable = false;
                     }
                     if (!parsable) {
-                        if (i == 1) {
+                        if (i == 0) {
                             cadena2 = cadena.Substring(i, 1);
                         }
                         else {
                             ACTIU--;
                         }
                     }
-                    else if (i > 2 && cadena.Substring(i - 1, 1).Equals("E")) {
+                    else if (i > 1 && cadena.Substring(i - 1, 1).Equals("E")) {
                         cadena2 = cadena2 + cadena.Substring(i, 1);
                     }
                     else {
-                        if (cadena.Substring(2, 1) == "-") {
+                        if (cadena.Substring(1, 1) == "-") {
                             cadena2 = cadena.Substring(i, 1);
                             ACTIU--;
                         }
                         else {
-                            cadena2 = "-" + cadena.Substring(1, i - 1);
+                            cadena2 = "-" + cadena.Substring(0, i);
                         }
                     }
                 }
@@ -368,26 +368,26 @@ namespace Tortavel
                     return;
             }
             // - Treu la coma si esta al final de la cadena
-            if (tb1.Text.Substring(tb1.Text.Length - 1, 1).Equals((char)separadorDecimal)) {
-                tb1.Text = tb1.Text.Substring(1, tb1.Text.Length - 1);
+            if (tb1.Text.Substring(tb1.Text.Length - 1, 1).Equals(((char)separadorDecimal).ToString())) {
+                tb1.Text = tb1.Text.Substring(0, tb1.Text.Length - 1);
             }
             // - Elimina els zeros que no son necessaris, tambe darrere del signe negatiu
             string cadena = tb1.Text;
             string cadena2 = cadena;
             if (cadena.Substring(0, 1).Equals("-")) {
-                cadena2 = cadena2.Substring(1, cadena.Length);
+                cadena2 = cadena2.Substring(1, cadena.Length - 1);
             }
             if (cadena2.Length > 1) {
-                do {
-                    if (cadena2.Substring(1, 1).Equals((char)separadorDecimal)) {
-                        cadena2 = cadena2.Substring(1, cadena.Length);
+                // A leading zero goes unless the separator follows it: "007" gives "7", "0,5" stays.
+                while (cadena2.Substring(0, 1).Equals("0") && cadena2.Length > 1) {
+                    if (cadena2.Substring(1, 1).Equals(((char)separadorDecimal).ToString())) {
                         break;
                     }
                     else {
-                        cadena2 = cadena2.Substring(1, cadena.Length - 1);
+                        cadena2 = cadena2.Substring(1, cadena2.Length - 1);
                     }
-                } while (cadena2.Substring(1, 1).Equals("0") && cadena2.Length > 1);
-                if (cadena.Substring(1, 1).Equals("-")) {
+                }
+                if (cadena.Substring(0, 1).Equals("-")) {
                     cadena2 = "-" + cadena2;
                 }
                 tb1.Text = cadena2;
@@ -401,7 +401,7 @@ namespace Tortavel
         public static string noSelText(TextBox tb1)
         {
 
-            return tb1.Text.Substring((tb1.SelectedText.Length + 1), (tb1.Text.Length));
+            return tb1.Text.Substring(tb1.SelectionStart + tb1.SelectedText.Length);
         }
 
         /// <summary>
@@ -466,7 +466,7 @@ namespace Tortavel
             }
             // - Els valors enters es formaten amb 2 decimals
             if (Math.Truncate(System.Convert.ToSingle(texte)) - System.Convert.ToSingle(texte) == 0 && (System.Convert.ToSingle(Math.Truncate(System.Convert.ToSingle(texte.Length)))) < (texte.Length - sepMilers)) {
-                texte = String.Format("{0:0.00}", cadena);
+                texte = String.Format("{0:0.00}", valor);
             }
             return texte;
         }

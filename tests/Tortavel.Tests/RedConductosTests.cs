@@ -131,7 +131,9 @@ namespace Tortavel.Tests
                 Ui.Click(calculo, "btnModificarCaudales_Click");
                 var caudales = Ui.Abierto<CambiarCaudales>();
                 Assert.Equal("300", caudales.dgvCaudales[1, 1].Value);
-                caudales.dgvCaudales[1, 1].Value = "450";
+                caudales.dgvCaudales[1, 1].Value = "450.";
+                Ui.Click(caudales, "dgvCaudales_CellEndEdit", null, new DataGridViewCellEventArgs(1, 1));
+                Assert.Equal("450", caudales.dgvCaudales[1, 1].Value);       // a trailing separator goes
                 caudales.dgvCaudales[3, 2].Value = "NO DEF";
                 caudales.btnAceptar.PerformClick();
                 Assert.Equal(650, Red.Q_total);
