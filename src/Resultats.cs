@@ -161,12 +161,14 @@ namespace Tortavel
 
         private void dataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            // The grid reuses its editing control, so the handler is taken off before it is added.
+            e.Control.KeyPress -= new KeyPressEventHandler(Control_KeyPress);
             e.Control.KeyPress += new KeyPressEventHandler(Control_KeyPress);
         }
 
         /// <summary>
-        /// Works only when Constantes.Conductes is 1 and the first selected column is 4 or 5. The
-        /// column index is passed as both coordinates.
+        /// Works only when Constantes.Conductes is 1 and the first selected cell is in column 4 or
+        /// 5; its row and column are the coordinates, as in Perdues_KeyPress.
         /// </summary>
         private void Control_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -174,10 +176,10 @@ namespace Tortavel
             {
                 if (Constantes.Conductes == 1)
                 {
-                    if (Perdues.SelectedColumns[0].Index == 4 || Perdues.SelectedColumns[0].Index == 5)
+                    if (Perdues.SelectedCells[0].ColumnIndex == 4 || Perdues.SelectedCells[0].ColumnIndex == 5)
                     {
-                        int calculo_X = Perdues.SelectedColumns[0].Index;
-                        int calculo_Y = Perdues.SelectedColumns[0].Index;
+                        int calculo_X = Perdues.SelectedCells[0].RowIndex;
+                        int calculo_Y = Perdues.SelectedCells[0].ColumnIndex;
 
                         switch (e.KeyChar)
                         {
@@ -236,8 +238,7 @@ namespace Tortavel
         }
 
         /// <summary>
-        /// Same rule as Control_KeyPress, but uses the row and column of the first selected cell as
-        /// the coordinates for the dimension change.
+        /// Same rule and coordinates as Control_KeyPress, for keys pressed on the grid itself.
         /// </summary>
         private void Perdues_KeyPress(object sender, KeyPressEventArgs e)
         {
