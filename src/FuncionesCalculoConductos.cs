@@ -226,12 +226,12 @@ namespace Tortavel
             DataGridViewCellStyle meu_estil_Títol = new DataGridViewCellStyle();
             meu_estil_Títol.Font = new Font(MeuMall1.Font, FontStyle.Bold);
 
-            // Both duct shapes give this grid the same six columns, so the header and data cells
-            // addressed below exist in either case.
+            // The section grid keeps the columns of Iniciar_Perdues: the linear loss and P come
+            // after width and height (rectangular) or after the diameter (circular).
             switch (Constantes.Conductes)
             {
-                case 1: { MeuMall1.ColumnCount = 6; break; }//rectangular
-                case 2: { MeuMall1.ColumnCount = 6; break; }//circular
+                case 1: { MeuMall1.ColumnCount = 8; break; }//rectangular
+                case 2: { MeuMall1.ColumnCount = 7; break; }//circular
             }
             // Only 0 (mm.c.a.) and 1 (Pa) set a divisor and headers; any other value leaves the
             // divisor at 0.
@@ -262,7 +262,7 @@ namespace Tortavel
         // Row 0 is the header row, so data starts at row 1, and row r shows section r's loss. The
         // grid must therefore have no more data rows than sized sections.
         for (row = 1; row <= (MeuMall1.RowCount - 1); row++)
-            {   int n = 5;                      // Perdua lineal
+            {   int n = Constantes.Conductes == 1 ? 7 : 6;      // Perdua lineal
             MeuMall1[n - 1, row].Style = meu_estil1;
             // Shown with three decimals. For example, 0.714 Pa/m stays 0.714 in Pa and is divided
             // by the mm.c.a. factor otherwise.
@@ -410,18 +410,18 @@ namespace Tortavel
                 if (((lon_maxima) * tot.Length) > (alt_maxima)) // Se va a saltar la línea si..//
                 {
                     camino = "  ";
-                    MeuMall.Text = "";
+                    meuCell.Value = "";
                     lor = 0;
                     // Builds lines token by token at " / " boundaries. Each new line starts with a
                     // two-space indent, and a token that would push the line past the 33-character
                     // budget starts a new line instead. lor counts the lines produced.
-                    for (j = 1; j < tot.Length - 3; )
+                    for (j = 0; j < tot.Length; )
                     {
                         aux = "";
-                        while ((j < tot.Length - 3) && (tot.Substring(j, 3) != " / ")) { aux = aux + tot.Substring(j, 1); j++; }
+                        while ((j < tot.Length) && (tot.IndexOf(" / ", j) != j)) { aux = aux + tot.Substring(j, 1); j++; }
                         if (((lon_maxima) * (camino.Substring(2, camino.Length - 2) + aux).Length) <= (alt_maxima))
                         {
-                            if (tot.Substring(j, 3) == " / ") { aux = aux + tot.Substring(j, 3); }
+                            if (tot.IndexOf(" / ", j) == j) { aux = aux + tot.Substring(j, 3); }
                             camino = camino + aux;
                         }
                         else
@@ -429,7 +429,7 @@ namespace Tortavel
                             // A full line ends with "\r\n"; the normalising step at the top of the
                             // next run turns this back into one line.
                             meuCell.Value += (camino + "\r\n");
-                            if (tot.Substring(j, 3) == " / ") { aux = aux + tot.Substring(j, 3); }
+                            if (tot.IndexOf(" / ", j) == j) { aux = aux + tot.Substring(j, 3); }
 
                             camino = "  " + aux;
                             lor = lor + 1;
@@ -438,7 +438,7 @@ namespace Tortavel
                         // Steps over the three-character separator.
                         j = j + 3;
 
-                        if ((j < tot.Length) && (tot.Substring(j, 1) != "\r")) { j = j + 2; }
+                        if ((j < tot.Length) && (tot.Substring(j, 1) == "\r")) { j = j + 2; }
 
                     }
                     meuCell.Value += (camino);

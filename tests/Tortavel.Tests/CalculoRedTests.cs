@@ -14,7 +14,7 @@ namespace Tortavel.Tests
         static string Celda(DataGridView g, int columna, int fila) { return Convert.ToString(g[columna, fila].Value); }
 
         /// <summary>Fan, 10 m, elbow 90° (r/W 1), 5 m, Y 90°: straight 4 m to a 600 m³/h terminal (section 2), branch 3 m to 400 m³/h (section 3).</summary>
-        static CalculoConductos Red(MDIform1 main)
+        static CalculoConductos Red(MDIform1 main, Action<CalculoConductos> dibujo = null)
         {
             FuncionesControl.buscarSeparadorDecmial();
             main.Show();
@@ -27,13 +27,18 @@ namespace Tortavel.Tests
                 if (d != null) { d.tbLongitud.Text = "3"; d.btnAceptar.PerformClick(); }
             };
             timer.Start();
-            Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("10");
-            Ui.Click(calculo, "btnCodo_Click");
-            var codo = Ui.Abierto<COLZE_dg>(); codo.rb90Derecha.Checked = true; codo.btnAceptar.PerformClick();
-            Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("5");
-            Ui.Click(calculo, "btnY90_Click"); Ui.Abierto<DERIV_dg90>().btnAceptar.PerformClick(); Ui.Longitud("4");
-            Ui.Difusor(calculo, "600");
-            Ui.Difusor(calculo, "400");
+            if (dibujo != null)
+                dibujo(calculo);
+            else
+            {
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("10");
+                Ui.Click(calculo, "btnCodo_Click");
+                var codo = Ui.Abierto<COLZE_dg>(); codo.rb90Derecha.Checked = true; codo.btnAceptar.PerformClick();
+                Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("5");
+                Ui.Click(calculo, "btnY90_Click"); Ui.Abierto<DERIV_dg90>().btnAceptar.PerformClick(); Ui.Longitud("4");
+                Ui.Difusor(calculo, "600");
+                Ui.Difusor(calculo, "400");
+            }
             timer.Stop();
             return calculo;
         }
@@ -144,6 +149,30 @@ namespace Tortavel.Tests
                 Assert.Equal(30, tramo2.elm[tramo2.num_elm].Magnitud2);          // the terminal's pressure loss, Pa
                 Assert.Equal(new[] { "24.39", "30.00", "54.39" }, new[] { 1, 4, 5 }.Select(c => Celda(Camins, c, 1)));
                 Assert.Equal("28.70", Celda(Camins, 5, 2));
+            }
+        }
+
+        [Fact]
+        public void LongPathsWrapKeepingEverySection()
+        {
+            using (var main = new MDIform1())
+            {
+                Calcular(Red(main, calculo =>
+                {
+                    // Nine branches in a row, so the last paths have ten sections.
+                    Ui.Click(calculo, "btnRecto_Click"); Ui.Longitud("2");
+                    for (int i = 0; i < 9; i++) { Ui.Click(calculo, "btnY90_Click"); Ui.Abierto<DERIV_dg90>().btnAceptar.PerformClick(); Ui.Longitud("1"); }
+                    for (int i = 0; i < 10; i++) Ui.Difusor(calculo, "100");
+                }));
+                string camino = "  1 / 2 / 4 / 6 / 8 / 10 / 12 / 14 / \r\n  16 / 19";
+                Assert.Equal(camino, Celda(Camins, 0, 10));
+                Camins.CurrentCell = Camins[1, 10];
+                Evento("Camins_CellClick", Camins, new DataGridViewCellEventArgs(1, 10));
+                Teclas("Camins_KeyPress", Camins, 1, 10, "30");
+                Evento("Camins_CellLeave", Camins, new DataGridViewCellEventArgs(1, 10));
+                Assert.Equal(30, FuncionesGraficos.miTabla.tramo[19].elm[FuncionesGraficos.miTabla.tramo[19].num_elm].Magnitud2);
+                Assert.Equal(camino, Celda(Camins, 0, 10));                      // wrapped again the same way
+                Assert.Equal("30.00", Celda(Camins, 4, 10));
             }
         }
 
