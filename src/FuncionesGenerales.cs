@@ -187,9 +187,9 @@ namespace Tortavel
             Screen myScreen;
 
             myScreen = Screen.PrimaryScreen;
-            // La resolución original del formulario es de 12000 * 9000
-            elemento.Left = elemento.Left + (myScreen.Bounds.Width - 12000) / 2;
-            elemento.Top = elemento.Top + (myScreen.Bounds.Height - 9000) / 2;
+            // La resolución original del formulario es de 12000 * 9000 twips, 800 * 600 píxeles
+            elemento.Left = elemento.Left + (myScreen.Bounds.Width - 800) / 2;
+            elemento.Top = elemento.Top + (myScreen.Bounds.Height - 600) / 2;
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace Tortavel
 
             return functionReturnValue;
         }
-        public void arreglarAngulo(double angulo)
+        public void arreglarAngulo(ref double angulo)
         {
             do
             {

@@ -423,7 +423,7 @@ namespace Tortavel {
         public static double alcRej(double caudal, double altura, double longitud, double corr)
         {
             if (VL) {
-                return NewElemento.Ruido(caudal, (int)altura, (int)longitud, Models.Grados.None);
+                return NewElemento.Alcance(caudal, (int)altura, (int)longitud, Models.Grados.None).Value;
             }
             double alcance, A, velr = -1, res, re, longitud2, f;
 
