@@ -262,7 +262,7 @@ namespace Tortavel
         // Row 0 is the header row, so data starts at row 1, and row r shows section r's loss. The
         // grid must therefore have no more data rows than sized sections.
         for (row = 1; row <= (MeuMall1.RowCount - 1); row++)
-            {   int n = Constantes.Conductes == 1 ? 7 : 6;      // Perdua lineal
+            {   int n = MeuMall1.ColumnCount - 1;      // Perdua lineal, la columna anterior a P
             MeuMall1[n - 1, row].Style = meu_estil1;
             // Shown with three decimals. For example, 0.714 Pa/m stays 0.714 in Pa and is divided
             // by the mm.c.a. factor otherwise.
