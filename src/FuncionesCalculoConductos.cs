@@ -264,8 +264,8 @@ namespace Tortavel
         for (row = 1; row <= (MeuMall1.RowCount - 1); row++)
             {   int n = MeuMall1.ColumnCount - 1;      // Perdua lineal, la columna anterior a P
             MeuMall1[n - 1, row].Style = meu_estil1;
-            // Shown with three decimals. For example, 0.714 Pa/m stays 0.714 in Pa and is divided
-            // by the mm.c.a. factor otherwise.
+            // Shown with up to three decimals. For example, 0.714 Pa/m stays 0.714 in Pa and is
+            // divided by the mm.c.a. factor otherwise; 0.5 Pa/m shows as 0.5.
             MeuMall1[n - 1, row].Value = FuncionesControl.decimals(Convert.ToDouble(Perdues_aux[row].PL / Convert.ToDouble(mxc_divisor)), 3, 0);
             }
 

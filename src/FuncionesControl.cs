@@ -431,8 +431,8 @@ namespace Tortavel
             string format;
             int i = 0;
             do {
-                if (cadena.Substring(i, 1).Equals('.') && (cadena.Length - i) < max) {
-                    max = (cadena.Length - i);
+                if (cadena.Substring(i, 1).Equals(((char)separadorDecimal).ToString()) && (cadena.Length - i - 1) < max) {
+                    max = (cadena.Length - i - 1);
                     break;
                 }
                 else if (i == cadena.Length) {
